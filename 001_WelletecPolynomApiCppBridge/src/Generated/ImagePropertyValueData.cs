@@ -1,0 +1,13 @@
+using Welletec.Polynom.Api.CppBridge.Manual;
+
+using Welletec.Polynom.Api.CppBridge.Manual.Structs;
+
+namespace Welletec.Polynom.Api.CppBridge.Generated
+{
+    /// <summary>
+    /// Declares no entry points, so native callers have nothing to invoke here.
+    /// </summary>
+    public class ImagePropertyValueData
+    {
+    }
+}

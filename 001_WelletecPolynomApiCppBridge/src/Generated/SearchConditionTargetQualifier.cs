@@ -1,0 +1,12 @@
+using Welletec.Polynom.Api.CppBridge.Manual;
+using Welletec.Polynom.Api.CppBridge.Manual.Structs;
+
+namespace Welletec.Polynom.Api.CppBridge.Generated {
+    /// <summary>
+    /// Declares no entry points, so native callers reach nothing through it.
+    /// </summary>
+    public class SearchConditionTargetQualifier {
+
+
+    }
+}
