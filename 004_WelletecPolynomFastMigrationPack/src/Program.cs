@@ -67,6 +67,7 @@ namespace Welletec.Polynom.FastMigration.PackageTools
             // mode) it is always off.
             bool checkOnly = !string.IsNullOrEmpty(GetArgumentsValue(args, CheckOnlyArg));            
             var sourceMigrationSubFolders = Directory.GetDirectories(sourceRootFolder);
+            EnsureDirectory(TempFolder);
             if (sourceMigrationSubFolders.Length == 0)
             {
                 // The subfolder list was read before this call, so the new folder is not processed
@@ -148,10 +149,13 @@ namespace Welletec.Polynom.FastMigration.PackageTools
                 }
             }
 
-            //Копируем полученное в выходной каталог
-            CopyToDestination(destinationRootFolder);
-            //Формируем и записываем Migration.xml
-            Serialize(createdMigration, Path.Combine(destinationRootFolder, "Migration.xml"));
+            if (!checkOnly)
+            {
+                //Копируем полученное в выходной каталог
+                CopyToDestination(destinationRootFolder);
+                //Формируем и записываем Migration.xml
+                Serialize(createdMigration, Path.Combine(destinationRootFolder, "Migration.xml"));
+            }
             //Очищаем постфайлы
             ClearFolder(TempFolder);
 
