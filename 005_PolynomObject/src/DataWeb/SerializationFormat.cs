@@ -18,6 +18,10 @@ namespace Polynom.Object.DataWeb
 		/// <summary>
 		/// JSON-формат.
 		/// </summary>
-		JSON
+		JSON,
+		/// <summary>
+		/// Xml-формат, значения атрибутов в секциях CDATA.
+		/// </summary>
+		CDATA
 	}
 }

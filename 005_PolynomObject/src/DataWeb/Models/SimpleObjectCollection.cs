@@ -311,11 +311,11 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
             pos = index;
 
         if (Contains(item))
-            Move(IndexOf(item), pos);
+            Move(IndexOf(item), Math.Min(pos, Count - 1));
         else
         {
-            if (item.OwnerCollection is not null && item.OwnerCollection != this)
-                item.OwnerCollection = this;
+            item.OwnerCollection?.Remove(item);
+            item.OwnerCollection = this;
 
             base.Insert(pos, item);
         }
