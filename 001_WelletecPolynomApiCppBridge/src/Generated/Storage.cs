@@ -32,7 +32,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // Non-primitive values such as Version, DateTime and DbmsType leave as a pointer
                 // from GetPtrBy without a session. The interface results further down are passed
                 // with the session.
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result?.ToString()));
             }
             catch (Exception exception)
             {
@@ -385,7 +385,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // GetPtrBy, not as a byte.
                 Welletec.Polynom.Api.DbmsType result = thisStorage.DbmsType;
                 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result.ToString()));
             }
             catch (Exception exception)
             {

@@ -9,7 +9,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers;
 public static class BoolTransfer
 {
     #region GetBy
-    public static byte GetByteBy(bool value)
+    public static byte GetByteBy(this bool value)
     {
         return value ? (byte)1 : (byte)0;
     }

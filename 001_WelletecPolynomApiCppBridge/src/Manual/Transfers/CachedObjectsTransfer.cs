@@ -256,7 +256,7 @@ public static class CachedObjectsTransfer
 
     #region Get
 
-    public static ISession? GetSessionBy(Identifier identifier)
+    public static ISession? GetSessionBy(this Identifier identifier)
     {
         try
         {
@@ -293,7 +293,7 @@ public static class CachedObjectsTransfer
         }
     }
 
-    public static T GetFromCache<T>(Identifier identifier) where T : class
+    public static T GetFromCache<T>(this Identifier identifier) where T : class
     {
         var result = TryGetFromCache<T>(identifier);
         if (result is null)
@@ -303,7 +303,7 @@ public static class CachedObjectsTransfer
         return result;
     }
 
-    public static T? TryGetFromCache<T>(Identifier identifier) where T:class
+    public static T? TryGetFromCache<T>(this Identifier identifier) where T:class
     {
         return GetFromCacheUncast(identifier) as T;
     }
@@ -326,7 +326,7 @@ public static class CachedObjectsTransfer
     }
 
     #endregion
-    public static IntPtr GetPtrBy(object @object, ISession? session)
+    public static IntPtr GetPtrBy(this object @object, ISession? session)
     {
         try
         {

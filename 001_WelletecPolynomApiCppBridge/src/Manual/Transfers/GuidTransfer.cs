@@ -60,7 +60,7 @@ public static class GuidTransfer
 	/// </summary>
 	/// <param name="ptr"> Указатель на массив байт объекта <see cref="Guid"/>. </param>
 	/// <returns> Объект <see cref="Guid"/> или null. </returns>
-	public static Guid? GetNullableGuidByPtr(IntPtr ptr)
+	public static Guid? GetNullableGuidByPtr(this IntPtr ptr)
 	{
 		var guidBytes = ByteArrayTransfer.GetByteArrayByPtr(ptr);
 		return guidBytes != null ? new Guid(guidBytes) : null;

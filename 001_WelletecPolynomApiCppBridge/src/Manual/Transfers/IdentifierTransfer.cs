@@ -16,7 +16,7 @@ public static class IdentifierTransfer
 	/// </summary>
 	/// <param name="identifierPtr"> Указатель на незанятую память. </param>
 	/// <returns> Возвращает объект типа <see cref="Identifier"/> из памяти значения <paramref name="identifierPtr"/>. </returns>
-	public static Identifier GetIdentifierByIdentifierPtr(IntPtr identifierPtr)
+	public static Identifier GetIdentifierByIdentifierPtr(this IntPtr identifierPtr)
 	{
 		try
 		{

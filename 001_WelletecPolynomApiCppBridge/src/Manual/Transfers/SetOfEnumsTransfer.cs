@@ -10,7 +10,7 @@ public static class SetOfEnumsTransfer
     /// Only int and ushort underlying types are supported; any other type throws
     /// ArgumentOutOfRangeException. For example, an enum based on ushort gets 2-byte elements.
     /// </summary>
-    public static IntPtr GetPtrBy<T>(ISet<T> value) where T : struct, Enum
+    public static IntPtr GetPtrBy<T>(this ISet<T> value) where T : struct, Enum
     {
         try
         {

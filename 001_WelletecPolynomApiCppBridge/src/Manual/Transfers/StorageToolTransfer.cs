@@ -7,7 +7,7 @@ public static class StorageToolTransfer
     /// A null tool gives a zero pointer. Otherwise the pointer comes from
     /// CachedObjectsTransfer.TryAddToCache, called with a null second argument.
     /// </summary>
-    public static IntPtr GetPtrBy(StorageTool storageTool)
+    public static IntPtr GetPtrBy(Api.Classes.StorageTool storageTool)
     {
         if (storageTool is null)
         {

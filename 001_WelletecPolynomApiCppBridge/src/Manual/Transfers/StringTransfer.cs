@@ -9,7 +9,7 @@ public static class StringTransfer
     /// followed by a 4-byte zero terminator; for example, "ab" takes 8 bytes plus 4, with the
     /// terminator at offset 8.
     /// </summary>
-    public static IntPtr GetPtrBy(string? value)
+    public static IntPtr GetPtrBy(this string? value)
     {
         if (value == null)
         {
@@ -32,7 +32,7 @@ public static class StringTransfer
         return result;
     }
 
-    public static string? GetStringByPtr(IntPtr value)
+    public static string? GetStringByPtr(this IntPtr value)
     {
         if (value == IntPtr.Zero)
         {

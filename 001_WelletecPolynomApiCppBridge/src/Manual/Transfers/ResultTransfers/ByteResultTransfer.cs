@@ -6,7 +6,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers;
 /// </summary>
 public static class ByteResultTransfer
 {
-    public static IntPtr WrapResultToByteResultStruct(byte result)
+    public static IntPtr WrapResultToByteResultStruct(this byte result)
     {
         var resultStruct = ByteResultStruct.Create(result);
         
@@ -16,7 +16,7 @@ public static class ByteResultTransfer
         return ptr;
     }
     
-    public static IntPtr GetPtrForByteResultBy(Exception exception)
+    public static IntPtr GetPtrForByteResultBy(this Exception exception)
     {
         var resultStruct = ByteResultStruct.Create(exception);
         

@@ -5,7 +5,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 {
     public static class IntPtrResultTransfer
     {
-        public static IntPtr WrapResultToIntPtrResultStruct(IntPtr resultPtr)
+        public static IntPtr WrapResultToIntPtrResultStruct(this IntPtr resultPtr)
         {
             var intPtrResultStruct = IntPtrResultStruct.Create(resultPtr);
             // The caller owns this block and releases it with FreeIntPtrResult.
@@ -14,7 +14,9 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
             return ptr;
         }
 
-        public static IntPtr GetPtrForIntPtrResultBy(Exception exception)
+        public static IntPtr WrapResultToIntPtrResultStruct(this int resultPtr) => WrapResultToIntPtrResultStruct((IntPtr)resultPtr);
+
+        public static IntPtr GetPtrForIntPtrResultBy(this Exception exception)
         {
             var intPtrResultStruct = IntPtrResultStruct.Create(exception);
             var ptr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(intPtrResultStruct));

@@ -5,7 +5,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 {
     public static class IntResultTransfer
     {
-        public static IntPtr WrapResultToIntResultStruct(int result)
+        public static IntPtr WrapResultToIntResultStruct(this int result)
         {
             var intResultStruct = IntResultStruct.Create(result);
             // The block belongs to the caller. Release it with FreeIntResultStruct, which also
@@ -15,7 +15,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
             return ptr;
         }
 
-        public static IntPtr GetPtrForIntResultBy(Exception exception)
+        public static IntPtr GetPtrForIntResultBy(this Exception exception)
         {
             var intResultStruct = IntResultStruct.Create(exception);
             var ptr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(intResultStruct));

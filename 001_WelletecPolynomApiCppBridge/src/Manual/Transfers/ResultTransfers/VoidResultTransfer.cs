@@ -15,7 +15,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
             return ptr;
         }
 
-        public static IntPtr GetPtrForVoidResultBy(Exception exception)
+        public static IntPtr GetPtrForVoidResultBy(this Exception exception)
         {
             var voidResultStruct = VoidResultStruct.Create(exception);
             var ptr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(voidResultStruct));
