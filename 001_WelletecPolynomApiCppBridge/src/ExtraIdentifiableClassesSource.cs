@@ -5,7 +5,7 @@
 internal static class ExtraIdentifiableClassesSource
 {
     /// <summary>
-    /// Values run consecutively from 16401 to 16431, one per name. Keys must stay unique: a
+    /// Values run consecutively from 16401 to 16432, one per name. Keys must stay unique: a
     /// duplicate key in this collection initializer throws during type initialization.
     /// </summary>
     public static Dictionary<string, int> ExtraIdentifiableClassesIndexes = new()
@@ -40,6 +40,7 @@ internal static class ExtraIdentifiableClassesSource
         { "TablePropertyValueColumnData", 16428 },
         { "TablePropertyValueData", 16429 },
         { "WideOperation", 16430 },
-        { "SessionFactory", 16431 }
+        { "SessionFactory", 16431 },
+        { "StorageTool", 16432 }
     };
 }

@@ -1,4 +1,5 @@
 // Stand-in for the PLM server's client API (Welletec.Polynom.Api): the classes callers construct or call statically.
+using Welletec.Polynom.Api.Server;
 using Welletec.Polynom.Tools.Config;
 using Welletec.Polynom.Tools.User;
 
@@ -6,21 +7,55 @@ namespace Welletec.Polynom.Api
 {
     public static class SessionFactory
     {
-        public static ISession? Create(UserAccount userAccount, ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, bool rememberMe, ClientConnectionInfo? clientConnectionInfo) => throw new NotImplementedException();
-        public static ISession? Create(string? connectionString, bool isWindowsAuthorization, string? userName, string? password, bool rememberMe) => throw new NotImplementedException();
-        public static ISession? Create(string accessToken, ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo) => throw new NotImplementedException();
-        public static ISession? Create(string accessToken, string connectionString, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo) => throw new NotImplementedException();
-        public static ISession? CreateAnonymous(ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, bool rememberMe) => throw new NotImplementedException();
-        public static bool CanCreateAnonymous(ISessionDefinition sessionDefinition, SessionOptions options) => throw new NotImplementedException();
-        public static ISession? RestoreSession(Guid sessionHash, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo) => throw new NotImplementedException();
-        public static bool IsSessionRemembered(Guid sessionHash) => throw new NotImplementedException();
-        public static void ForgetSession(Guid sessionHash) => throw new NotImplementedException();
-        public static ISessionDefinition[] GetSessionDefinitions(IConnection connection) => throw new NotImplementedException();
-        public static IConnection GetDefaultConnection() => throw new NotImplementedException();
-        public static IServiceConnection GetServiceConnection() => throw new NotImplementedException();
-        public static ClientConnectionInfo GetClientConnectionInfo() => throw new NotImplementedException();
-        public static IConfiguration GetConfiguration(IConnection connection) => throw new NotImplementedException();
-        public static Api.Classes.StorageTool CreateStorageTool(IConnection connection, IStorageConfiguration storageConfiguration) => throw new NotImplementedException();
+        public static ISession? Create(UserAccount userAccount, ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, bool rememberMe, ClientConnectionInfo? clientConnectionInfo)
+        {
+            var storage = PlmServer.Storage(sessionDefinition);
+            return PlmServer.Open(storage, PlmServer.Authenticate(storage, userAccount), sessionDefinition, options, clientType, rememberMe, clientConnectionInfo);
+        }
+
+        public static ISession? Create(string? connectionString, bool isWindowsAuthorization, string? userName, string? password, bool rememberMe)
+        {
+            var storage = PlmServer.Storage(connectionString, out var definition);
+            var account = new UserAccount { IntegratedSecurity = isWindowsAuthorization, UserName = userName, Password = password };
+            return PlmServer.Open(storage, PlmServer.Authenticate(storage, account), definition, SessionOptions.None, ClientType.Assistant, rememberMe, null);
+        }
+
+        public static ISession? Create(string accessToken, ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo)
+        {
+            var storage = PlmServer.Storage(sessionDefinition);
+            return PlmServer.Open(storage, PlmServer.TokenUser(storage, accessToken), sessionDefinition, options, clientType, false, clientConnectionInfo);
+        }
+
+        public static ISession? Create(string accessToken, string connectionString, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo)
+        {
+            var storage = PlmServer.Storage(connectionString, out var definition);
+            return PlmServer.Open(storage, PlmServer.TokenUser(storage, accessToken), definition, options, clientType, false, clientConnectionInfo);
+        }
+
+        public static ISession? CreateAnonymous(ISessionDefinition sessionDefinition, SessionOptions options, ClientType clientType, bool rememberMe)
+        {
+            var storage = PlmServer.Storage(sessionDefinition);
+            var user = PlmServer.AnonymousUser(storage) ?? throw new ApiException($"Storage '{storage.Name}' admits no anonymous sessions.");
+            return PlmServer.Open(storage, user, sessionDefinition, options, clientType, rememberMe, null);
+        }
+
+        public static bool CanCreateAnonymous(ISessionDefinition sessionDefinition, SessionOptions options) => PlmServer.AnonymousUser(PlmServer.Storage(sessionDefinition)) != null;
+        public static ISession? RestoreSession(Guid sessionHash, SessionOptions options, ClientType clientType, ClientConnectionInfo? clientConnectionInfo) => PlmServer.Restore(sessionHash, options, clientType, clientConnectionInfo);
+        public static bool IsSessionRemembered(Guid sessionHash) => PlmServer.IsRemembered(sessionHash);
+        public static void ForgetSession(Guid sessionHash) => PlmServer.Forget(sessionHash);
+        public static ISessionDefinition[] GetSessionDefinitions(IConnection connection) => PlmServer.Definitions(connection);
+        public static IConnection GetDefaultConnection() => PlmServer.Connection(PlmServer.Settings.DefaultConnection);
+        public static IServiceConnection GetServiceConnection() => PlmServer.Connection(PlmServer.Settings.ServiceConnection);
+        public static ClientConnectionInfo GetClientConnectionInfo() => PlmServer.ClientInfo();
+        public static IConfiguration GetConfiguration(IConnection connection) => new Configuration(PlmServer.Configurations(connection));
+
+        public static Api.Classes.StorageTool CreateStorageTool(IConnection connection, IStorageConfiguration storageConfiguration)
+        {
+            PlmServer.Known(connection);
+            return new Api.Classes.StorageTool(storageConfiguration);
+        }
+
+        private sealed record Configuration(IEnumerable<IStorageConfiguration> Storages) : IConfiguration;
     }
 
     public sealed record ApiObjectIdentifier(int ObjectId, int ObjectType)
@@ -60,20 +95,30 @@ namespace Welletec.Polynom.Api
         public Guid StorageId { get; set; }
     }
 
-    public class Version { }
+    public class Version(string text)
+    {
+        public override string ToString() => text;
+    }
 }
 
 namespace Welletec.Polynom.Api.Api.Classes
 {
     public class StorageTool : IDisposable
     {
-        public void CreateStorage() => throw new NotImplementedException();
-        public void DeleteStorage() => throw new NotImplementedException();
-        public void ClearStorage() => throw new NotImplementedException();
-        public void ClearData() => throw new NotImplementedException();
-        public void DeleteAllSessions() => throw new NotImplementedException();
-        public void CreateBlankDatabase() => throw new NotImplementedException();
-        public void DropSchema(string schema) => throw new NotImplementedException();
-        public void Dispose() { }
+        private readonly IStorageConfiguration _configuration;
+        private bool _disposed;
+
+        internal StorageTool(IStorageConfiguration configuration) => _configuration = configuration;
+
+        private IStorageConfiguration Configuration => _disposed ? throw new ObjectDisposedException(nameof(StorageTool)) : _configuration;
+
+        public void CreateStorage() => PlmServer.CreateStorage(Configuration);
+        public void DeleteStorage() => PlmServer.DeleteStorage(Configuration);
+        public void ClearStorage() => PlmServer.ClearStorage(Configuration);
+        public void ClearData() => PlmServer.ClearData(Configuration);
+        public void DeleteAllSessions() => PlmServer.DeleteAllSessions(Configuration);
+        public void CreateBlankDatabase() => PlmServer.CreateBlankDatabase(Configuration);
+        public void DropSchema(string schema) => PlmServer.DropSchema(Configuration, schema);
+        public void Dispose() => _disposed = true;
     }
 }

@@ -134,10 +134,11 @@ public static class CachedObjectsTransfer
             // equals this session's Oid.
             if (identifier.Cid == SessionClassId)
             {
-                if (SessionCache.TryRemove(identifier, out var session))
+                if (SessionCache.TryGetValue(identifier, out var session))
                 {
                     session.Close();
                     UnsubscribeCachedObjectWhileReleasing(identifier, session);
+                    SessionCache.TryRemove(identifier, out _);
 
                     //Все объекты данной сессии (созданные функциями сессии) уничтожаются, когда она закрыта
                     foreach (var cachedIdentifier in ObjectsCache.Keys.ToList())
@@ -155,12 +156,13 @@ public static class CachedObjectsTransfer
             }
             else
             {
-                if (ObjectsCache.TryRemove(identifier, out var objectToCache))
+                if (ObjectsCache.TryGetValue(identifier, out var objectToCache))
                 {
                     // The object-to-identifier mapping is dropped too, so caching the same object
                     // later gives it a fresh identifier.
                     RemoveExtraIdentifier(objectToCache);
                     UnsubscribeCachedObjectWhileReleasing(identifier, objectToCache);
+                    ObjectsCache.TryRemove(identifier, out _);
                 }
             }
         }
