@@ -67,6 +67,25 @@ public static unsafe class Bridge
         return reply;
     }
 
+    public static Reply<double> Double(nint result)
+    {
+        var r = Marshal.PtrToStructure<DoubleResultStruct>(result);
+        var reply = new Reply<double>(r.Result, Error(r.Exception), Events(r));
+        (r.Exception == 0 ? Exports.FreeDoubleResult : Exports.FreeDoubleResultForException)(result);
+        return reply;
+    }
+
+    // A collection range: an array of object identifiers, each kept by the program.
+    public static Reply<List<Handle>> Objects(nint result) => Take(result, p => Pointers(p).Select(Keep).ToList(), Exports.FreeNotApiCollectionOfApiObjects);
+
+    // A pack of property values: per owner, null or the (qualifier, value or null) pairs.
+    public static Reply<List<(Handle Owner, List<(Handle Qualifier, Handle? Value)>? Values)>> Pack(nint result) => Take(result, p => Pointers(p).Select(o =>
+    {
+        var owner = Marshal.PtrToStructure<IntPtrPairStruct>(o);
+        return (Keep(owner.First), owner.Second == 0 ? null : Pointers(owner.Second).Select(Marshal.PtrToStructure<IntPtrPairStruct>)
+            .Select(v => (Keep(v.First), v.Second == 0 ? null : Keep(v.Second))).ToList());
+    }).ToList(), Exports.FreePackOfPropertyValues);
+
     // A void result: Value says whether the call succeeded.
     public static Reply<bool> Void(nint result)
     {
@@ -203,6 +222,14 @@ public sealed class Inputs : IDisposable
 
     public nint Guid(Guid value) => Bytes(value.ToByteArray());
 
+    // An array of object handles, as the exports that take several objects read it.
+    public nint Array(params Handle[] handles)
+    {
+        var data = Add(Marshal.AllocHGlobal(nint.Size * Math.Max(1, handles.Length)), false);
+        Marshal.Copy(handles.Select(h => h.Ptr).ToArray(), 0, data, handles.Length);
+        return Block(new ArrayStruct { ArrayPtr = data, Length = handles.Length });
+    }
+
     public nint Connection(ConnectionInfo c) => Block(new ConnectionStruct
     {
         Id = Guid(c.Id), Name = Text(c.Name), DisplayName = Text(c.DisplayName), Address = Text(c.Address), Port = Text(c.Port), ConnectionTimeout = c.Timeout,
@@ -234,5 +261,47 @@ public sealed class Inputs : IDisposable
             if (byBridge) StringTransfer.FreeString(ptr);
             else Marshal.FreeHGlobal(ptr);
         _blocks.Clear();
+    }
+}
+
+// A login and the handles a job takes under it: disposing drops every handle the program kept and
+// releases the session, which releases the bridge's side of them all.
+public sealed unsafe class Login : IDisposable
+{
+    private readonly List<Handle> _handles = new();
+
+    public Inputs Inputs { get; } = new();
+    public Handle Session { get; }
+    public Handle Objects { get; }
+
+    public Login(string user = "admin", string password = "admin")
+    {
+        Session = Bridge.Object(Exports.SessionFactory_CreateByUserAccountAndSessionDefinition(Inputs.Account(user, password), Inputs.Definition(Jobs.Definition("Main")))).Value!;
+        Objects = Get(Exports.Session_Get_Objects(Session.Ptr));
+    }
+
+    // An object result, kept until disposal (null with the error when there is none).
+    public Reply<Handle?> Object(nint result) => Keep(Bridge.Object(result));
+    public Handle Get(nint result)
+    {
+        var reply = Object(result);
+        return reply.Value ?? throw new InvalidOperationException(reply.Error ?? "The export gave no object.");
+    }
+    public Reply<List<Handle>> Range(nint result) => Keep(Bridge.Objects(result));
+
+    public Reply<T> Keep<T>(Reply<T> reply)
+    {
+        if (reply.Value is Handle handle) _handles.Add(handle);
+        if (reply.Value is List<Handle> handles) _handles.AddRange(handles);
+        return reply;
+    }
+
+    public void Track(IEnumerable<Handle?> handles) => _handles.AddRange(handles.OfType<Handle>());
+
+    public void Dispose()
+    {
+        _handles.ForEach(Bridge.Drop);
+        Bridge.Release(Session);
+        Inputs.Dispose();
     }
 }

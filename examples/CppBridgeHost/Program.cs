@@ -8,6 +8,13 @@ unsafe
     Discover();
     OpenSession();
     AdministerStorage();
+    Navigate();
+    ReadAndWriteProperties();
+    CreateAndDelete();
+    TypedValues();
+    WalkCollections();
+    Events();
+    AsyncAndTransactions();
     RtfToPlainText();
     ReleaseAndCount();
 
@@ -85,6 +92,157 @@ unsafe
         Console.WriteLine($"storages: {string.Join(", ", Jobs.Definitions(Jobs.DefaultConnection()).Select(d => d.ServiceName))}");
     }
 
+    // B4: objects by location, id and code; the concept tree walked from its root.
+    static void Navigate()
+    {
+        Title("B4 Navigate and locate");
+        using var login = new Login();
+        var (objects, inputs) = (login.Objects.Ptr, login.Inputs);
+        var bolt = login.Get(SessionObjects_Locate(objects, inputs.Text(Jobs.BoltM8)));
+        var location = Bridge.Text(LocateableApiObject_GetDefaultLocation(bolt.Ptr)).Value;
+        Console.WriteLine($"locate {Jobs.BoltM8}: {Jobs.Name(bolt)}, default location {location}");
+        Console.WriteLine($"  located by it: same object {login.Get(SessionObjects_Locate(objects, inputs.Text(location))).Id.Equals(bolt.Id)}");
+        Console.WriteLine($"locate {Jobs.Unknown}: {login.Object(SessionObjects_Locate(objects, inputs.Text(Jobs.Unknown)))}");
+        Console.WriteLine($"  with LocateOptions.Try: {login.Object(SessionObjects_LocateByOptions(objects, inputs.Text(Jobs.Unknown), 1))}");
+        Console.WriteLine($"by code FASTENER: {Jobs.Name(login.Get(SessionObjects_GetByCode(objects, inputs.Text("FASTENER"))))}");
+        Console.WriteLine($"by id {Jobs.NutId}: {Jobs.Name(login.Get(SessionObjects_GetByObjectId(objects, inputs.Guid(Jobs.NutId))))}");
+        Console.WriteLine($"all concepts: {Bridge.Int(ApiReadOnlyCollection_GetCount(login.Get(SessionObjects_Get_AllConcepts(objects)).Ptr))}, concept tree:");
+        Walk(login, login.Get(Tree_Get_RootNode(login.Get(SessionObjects_CreateConceptClassificationTree(objects)).Ptr)), 1);
+    }
+
+    static void Walk(Login login, Handle node, int depth)
+    {
+        Console.WriteLine($"{new string(' ', 2 * depth)}{Bridge.Text(TreeNode_Get_DisplayName(node.Ptr)).Value}");
+        foreach (var child in login.Range(ApiReadOnlyCollection_GetRange(login.Get(TreeNode_Get_Children(node.Ptr)).Ptr, 0, int.MaxValue)).Value)
+            Walk(login, child, depth + 1);
+    }
+
+    // B5: a user's first name written and read back.
+    static void ReadAndWriteProperties()
+    {
+        Title("B5 Read and write properties");
+        using var login = new Login();
+        var user = Jobs.CurrentUser(login);
+        Console.WriteLine($"first name: {Bridge.Text(User_Get_FirstName(user.Ptr))}");
+        Console.WriteLine($"set first name Anya: {Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anya")))}");
+        Console.WriteLine($"first name: {Bridge.Text(User_Get_FirstName(user.Ptr))}");
+        Console.WriteLine($"set it back: {Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anna")))}, first name {Bridge.Text(User_Get_FirstName(user.Ptr))}");
+    }
+
+    // B6: a concept created under another, a sub-concept under it, both deleted.
+    static void CreateAndDelete()
+    {
+        Title("B6 Create and delete objects");
+        using var login = new Login();
+        var (objects, inputs) = (login.Objects.Ptr, login.Inputs);
+        var all = login.Get(SessionObjects_Get_AllConcepts(objects));
+        var fastener = login.Get(SessionObjects_GetByCode(objects, inputs.Text("FASTENER")));
+        var washer = login.Get(SessionObjects_CreateConceptByCodeAndSuperConceptAndDescriptionAndIdAndStorageType(objects, inputs.Text("Washer"), inputs.Text("WASHER"), fastener.Ptr, inputs.Text("Flat washers"), 0, 0));
+        Console.WriteLine($"created {Jobs.Name(washer)} under {Jobs.Name(login.Get(Concept_Get_SuperConcept(washer.Ptr)))}: all concepts {Jobs.Count(all)}, Fastener's sub-concepts {Jobs.Count(login.Get(Concept_Get_SubConcepts(fastener.Ptr)))}");
+        var spring = login.Get(Concept_CreateSubConcept(washer.Ptr, inputs.Text("Spring washer")));
+        Console.WriteLine($"created {Jobs.Name(spring)} under Washer: all concepts {Jobs.Count(all)}");
+        Console.WriteLine($"create WASHER again: {login.Object(SessionObjects_CreateConceptByCodeAndSuperConceptAndDescriptionAndIdAndStorageType(objects, inputs.Text("Washer"), inputs.Text("WASHER"), 0, 0, 0, 0))}");
+        Console.WriteLine($"delete Washer with its sub-concepts: {Bridge.Void(Concept_DeleteWithSubConcepts(washer.Ptr))}, Spring washer valid {Bridge.Bool(ApiEntity_IsValid(spring.Ptr))}, all concepts {Jobs.Count(all)}");
+    }
+
+    // B7: two property definitions given to the Bolt concept, values assigned to bolts, the pack read.
+    static void TypedValues()
+    {
+        Title("B7 Typed property values");
+        using var login = new Login();
+        var (objects, inputs) = (login.Objects.Ptr, login.Inputs);
+        var group = login.Get(PropDefCatalog_CreatePropDefGroup(login.Get(SessionObjects_Get_PropDefCatalog(objects)).Ptr, inputs.Text("Dimensions")));
+        var length = login.Get(PropDefGroup_CreateDoublePropertyDefinition(group.Ptr, inputs.Text("Length")));
+        var material = login.Get(PropDefGroup_CreateStringPropertyDefinition(group.Ptr, inputs.Text("Material")));
+        var concept = login.Get(SessionObjects_GetByCode(objects, inputs.Text("BOLT")));
+        var qualifiers = new[] { length, material }.Select(definition =>
+        {
+            login.Get(Contract_CreatePropertySourceByDefinition(concept.Ptr, definition.Ptr));
+            return login.Get(Concept_GetConceptPropertySourceByPropertyDefinition(concept.Ptr, definition.Ptr));
+        }).ToArray();
+        var bolts = new[] { Jobs.BoltM8, Jobs.BoltM10, Jobs.BoltM12 }.Select(l => login.Get(SessionObjects_Locate(objects, inputs.Text(l)))).ToArray();
+        var value = login.Get(DoublePropertyDefinition_AssignDoublePropertyValueByOwnerAndContractAndValue(length.Ptr, bolts[0].Ptr, concept.Ptr, 40));
+        Console.WriteLine($"Length of {Jobs.Name(bolts[0])} := 40, read back {Bridge.Double(DoublePropertyValueData_Get_Value(value.Ptr))}");
+        login.Get(DoublePropertyDefinition_AssignDoublePropertyValueByOwnerAndContractAndValue(length.Ptr, bolts[1].Ptr, concept.Ptr, 50));
+        var steel = login.Get(StringPropertyDefinition_CreateStringPropertyValueData(material.Ptr, inputs.Text("steel 8.8")));
+        Console.WriteLine($"Material of {Jobs.Name(bolts[0])} := steel 8.8 (value data {steel}): {login.Object(PropertyOwner_AssignPropertyValue(bolts[0].Ptr, material.Ptr, concept.Ptr, steel.Ptr))}");
+        Console.WriteLine($"  read by code: {Bridge.Text(StringPropertyValueData_Get_Value(login.Get(PropertyOwner_GetPropertyValue(bolts[0].Ptr, inputs.Text("Material"))).Ptr))}");
+        Console.WriteLine($"Length := the text value: {login.Object(PropertyOwner_AssignPropertyValue(bolts[0].Ptr, length.Ptr, concept.Ptr, steel.Ptr))}");
+        var pack = Bridge.Pack(SessionObjects_GetPropertyValues(objects, inputs.Array(bolts), inputs.Array(qualifiers)));
+        Console.WriteLine($"values pack: {pack.Error ?? $"{pack.Value.Count} owners"}");
+        foreach (var (owner, values) in pack.Value ?? [])
+        {
+            login.Track(values?.SelectMany(v => new[] { v.Qualifier, v.Value }).Append(owner) ?? [owner]);
+            Console.WriteLine($"  {Jobs.Name(owner)}: " + (values == null ? "no values" : string.Join(", ", values.Select((v, i) =>
+                $"{Bridge.Text(AbsoluteCodeableApiObject_Get_AbsoluteCode(v.Qualifier.Ptr)).Value} = " +
+                (v.Value == null ? "none" : i == 0 ? $"{Bridge.Double(DoublePropertyValueData_Get_Value(v.Value.Ptr)).Value}" : Bridge.Text(StringPropertyValueData_Get_Value(v.Value.Ptr)).Value)))));
+        }
+    }
+
+    // B8: the concepts read two at a time, and the users.
+    static void WalkCollections()
+    {
+        Title("B8 Walk collections");
+        using var login = new Login();
+        var concepts = login.Get(SessionObjects_Get_AllConcepts(login.Objects.Ptr));
+        var count = Bridge.Int(ApiReadOnlyCollection_GetCount(concepts.Ptr)).Value;
+        Console.WriteLine($"all concepts: {count}");
+        for (var index = 0; index < count; index += 2)
+            Console.WriteLine($"  from {index}: {string.Join(", ", login.Range(ApiReadOnlyCollection_GetRange(concepts.Ptr, index, 2)).Value.Select(Jobs.Name))}");
+        Console.WriteLine($"  from {count - 1}, 10 asked: {login.Range(ApiReadOnlyCollection_GetRange(concepts.Ptr, count - 1, 10)).Value.Count} given");
+        var users = login.Get(SecurityManager_Get_AllUsers(login.Get(Session_Get_SecurityManager(login.Session.Ptr)).Ptr));
+        Console.WriteLine($"users: {string.Join(", ", login.Range(ApiReadOnlyCollection_GetRange(users.Ptr, 0, int.MaxValue)).Value.Select(u => Bridge.Text(User_Get_Login(u.Ptr)).Value))}");
+    }
+
+    // B9: events of a user, the concept list and a concept, read from the next results.
+    static void Events()
+    {
+        Title("B9 Events");
+        using var login = new Login();
+        var (objects, inputs) = (login.Objects.Ptr, login.Inputs);
+        var user = Jobs.CurrentUser(login);
+        var concepts = login.Get(SessionObjects_Get_AllConcepts(objects));
+        SubscribePropertyChanged(user.Ptr);
+        SubscribeCollectionChanged(concepts.Ptr);
+        Console.WriteLine($"user {user}, concepts {concepts}");
+        Console.WriteLine($"set the user's phone: {Bridge.Void(User_Set_Phone(user.Ptr, inputs.Text("+7 495 000-00-01")))}");
+        var washer = login.Object(SessionObjects_CreateConcept(objects, inputs.Text("Washer")));
+        Console.WriteLine($"create concept Washer: {washer}");
+        SubscribeObjectDeleted(washer.Value!.Ptr);
+        Console.WriteLine($"delete it: {Bridge.Void(Concept_DeleteWithSubConcepts(washer.Value.Ptr))}");
+        UnsubscribePropertyChanged(user.Ptr);
+        UnsubscribeCollectionChanged(concepts.Ptr);
+        Console.WriteLine($"unsubscribed; clear the phone: {Bridge.Void(User_Set_Phone(user.Ptr, inputs.Text(null)))}, check events: {Bridge.Void(CheckEvents())}");
+    }
+
+    // B10: the full-text index loaded by an asynchronous operation; a transaction committed and one rolled back.
+    static void AsyncAndTransactions()
+    {
+        Title("B10 Async operations and transactions");
+        using var login = new Login();
+        var (objects, inputs) = (login.Objects.Ptr, login.Inputs);
+        var operation = login.Get(Session_LoadFullTextIndexAsync(login.Session.Ptr));
+        SubscribeAsyncOperationFinish(operation.Ptr);
+        Console.WriteLine($"operation {operation}: start {Bridge.Void(AsyncOperation_Start(operation.Ptr))}");
+        Console.WriteLine($"  wait: {Bridge.Void(AsyncOperation_Wait(operation.Ptr))}");
+        Console.WriteLine($"  done {Bridge.Bool(AsyncOperation_Get_IsDone(operation.Ptr))}, percent {Bridge.Int(AsyncOperation_Get_Percent(operation.Ptr))}");
+        UnsubscribeAsyncOperationFinish(operation.Ptr);
+        var index = login.Get(AsyncOperationTemplate_Get_Result(operation.Ptr));
+        Console.WriteLine($"  result: full-text index {index}, loaded {Bridge.Bool(FullTextIndex_CheckIsLoaded(index.Ptr))}");
+        var found = login.Range(ApiReadOnlyCollection_GetRange(login.Get(FullTextIndex_Search(index.Ptr, inputs.Text("bolt"))).Ptr, 0, int.MaxValue)).Value;
+        Console.WriteLine($"  search 'bolt': {string.Join(", ", found.Select(Jobs.Name))}");
+
+        var user = Jobs.CurrentUser(login);
+        var commit = login.Get(SessionObjects_StartTransaction(objects));
+        Console.WriteLine($"transaction {commit}: phone := +7 495 000-00-02 {Bridge.Void(User_Set_Phone(user.Ptr, inputs.Text("+7 495 000-00-02")))}, commit {Bridge.Void(Transaction_Commit(commit.Ptr))}");
+        Console.WriteLine($"  phone {Bridge.Text(User_Get_Phone(user.Ptr))}, active {Bridge.Bool(Transaction_IsActive(commit.Ptr))}");
+        var rollback = login.Get(SessionObjects_StartTransaction(objects));
+        Console.WriteLine($"transaction {rollback}: first name := Changed {Bridge.Void(User_Set_FirstName(user.Ptr, inputs.Text("Changed")))}, phone := none {Bridge.Void(User_Set_Phone(user.Ptr, inputs.Text(null)))}");
+        Console.WriteLine($"  roll back {Bridge.Void(Transaction_Rollback(rollback.Ptr))}: first name {Bridge.Text(User_Get_FirstName(user.Ptr))}, phone {Bridge.Text(User_Get_Phone(user.Ptr))}");
+        Console.WriteLine($"  commit after the roll back: {Bridge.Void(Transaction_Commit(rollback.Ptr))}");
+        Bridge.Void(User_Set_Phone(user.Ptr, inputs.Text(null)));
+    }
+
     // B12: RTF to plain text.
     static void RtfToPlainText()
     {
@@ -135,4 +293,18 @@ public static unsafe class Jobs
     }
 
     public static DefinitionInfo Definition(string storage) => Definitions(DefaultConnection()).Single(d => d.ServiceName == storage);
+
+    // Content of the stand-in's storage.json: bolts by location, a concept by id, and a location nothing has.
+    public const string BoltM8 = "BOSimple***Unknown:6b1d0e52-8c3f-4a97-b2e4-5f9a0c7d1e11";
+    public const string BoltM10 = "BOSimple***Unknown:6b1d0e52-8c3f-4a97-b2e4-5f9a0c7d1e12";
+    public const string BoltM12 = "BOSimple***Unknown:6b1d0e52-8c3f-4a97-b2e4-5f9a0c7d1e13";
+    public const string Unknown = "BOSimple***Unknown:00000000-0000-0000-0000-0000000000ff";
+    public static readonly Guid NutId = new("3f2a9c10-5b7e-4d21-9a6c-1e0b7d4c2a04");
+
+    public static string? Name(Handle item) => Bridge.Text(AbleToHaveName_Get_Name(item.Ptr)).Value;
+
+    public static int Count(Handle collection) => Bridge.Int(ApiReadOnlyCollection_GetCount(collection.Ptr)).Value;
+
+    public static Handle CurrentUser(Login login) =>
+        login.Get(SecurityManager_Get_CurrentUser(login.Get(Session_Get_SecurityManager(login.Session.Ptr)).Ptr));
 }

@@ -70,6 +70,127 @@ public unsafe class CppBridgeTests
     }
 
     [Fact]
+    public void B4_ObjectsAreFoundByLocationCodeAndIdAndInTheConceptTree()
+    {
+        using var login = new Login();
+        var bolt = login.Get(SessionObjects_Locate(login.Objects.Ptr, login.Inputs.Text(Jobs.BoltM8)));
+        Assert.Equal("Bolt M8x40", Jobs.Name(bolt));
+        var location = Bridge.Text(LocateableApiObject_GetDefaultLocation(bolt.Ptr)).Value;
+        Assert.Equal(bolt.Id, login.Get(SessionObjects_Locate(login.Objects.Ptr, login.Inputs.Text(location))).Id);
+        Assert.Equal("Nut", Jobs.Name(login.Get(SessionObjects_GetByObjectId(login.Objects.Ptr, login.Inputs.Guid(Jobs.NutId)))));
+        Assert.Equal(login.Get(SessionObjects_GetByCode(login.Objects.Ptr, login.Inputs.Text("NUT"))).Id, login.Get(SessionObjects_GetByObjectId(login.Objects.Ptr, login.Inputs.Guid(Jobs.NutId))).Id);
+        var root = login.Get(Tree_Get_RootNode(login.Get(SessionObjects_CreateConceptClassificationTree(login.Objects.Ptr)).Ptr));
+        var roots = login.Range(ApiReadOnlyCollection_GetRange(login.Get(TreeNode_Get_Children(root.Ptr)).Ptr, 0, int.MaxValue)).Value;
+        Assert.Equal(["Part", "Material"], roots.Select(n => Bridge.Text(TreeNode_Get_DisplayName(n.Ptr)).Value));
+    }
+
+    [Fact]
+    public void B4_AnUnknownLocationIsAnErrorOrNothingWithTry()
+    {
+        using var login = new Login();
+        Assert.Contains("No object is found at location", login.Object(SessionObjects_Locate(login.Objects.Ptr, login.Inputs.Text(Jobs.Unknown))).Error);
+        var tried = login.Object(SessionObjects_LocateByOptions(login.Objects.Ptr, login.Inputs.Text(Jobs.Unknown), 1));
+        Assert.Null(tried.Error);
+        Assert.Null(tried.Value);
+    }
+
+    [Fact]
+    public void B5_AUsersFirstNameIsWrittenAndReadBack()
+    {
+        using var login = new Login();
+        var user = Jobs.CurrentUser(login);
+        Assert.True(Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anya"))).Value);
+        Assert.Equal("Anya", Bridge.Text(User_Get_FirstName(user.Ptr)).Value);
+        Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anna")));
+    }
+
+    [Fact]
+    public void B6_ACreatedConceptJoinsItsListsUntilDeleted()
+    {
+        using var login = new Login();
+        var all = login.Get(SessionObjects_Get_AllConcepts(login.Objects.Ptr));
+        var count = Jobs.Count(all);
+        var fastener = login.Get(SessionObjects_GetByCode(login.Objects.Ptr, login.Inputs.Text("FASTENER")));
+        var screw = login.Get(Concept_CreateSubConcept(fastener.Ptr, login.Inputs.Text("Screw")));
+        Assert.Equal(fastener.Id, login.Get(Concept_Get_SuperConcept(screw.Ptr)).Id);
+        Assert.Equal(count + 1, Jobs.Count(all));
+        Assert.True(Bridge.Void(Concept_DeleteWithSubConcepts(screw.Ptr)).Value);
+        Assert.False(Bridge.Bool(ApiEntity_IsValid(screw.Ptr)).Value);
+        Assert.Equal(count, Jobs.Count(all));
+    }
+
+    [Fact]
+    public void B7_AnAssignedValueIsInThePackAndAnOwnerWithoutValuesGetsNone()
+    {
+        using var login = new Login();
+        var (_, length, bolt) = Length(login);
+        var owners = new[] { Jobs.BoltM8, Jobs.BoltM12 }.Select(l => login.Get(SessionObjects_Locate(login.Objects.Ptr, login.Inputs.Text(l)))).ToArray();
+        login.Get(DoublePropertyDefinition_AssignDoublePropertyValueByOwnerAndContractAndValue(length.Ptr, owners[0].Ptr, bolt.Ptr, 40));
+        var qualifier = login.Get(Concept_GetConceptPropertySourceByPropertyDefinition(bolt.Ptr, length.Ptr));
+        var pack = Bridge.Pack(SessionObjects_GetPropertyValues(login.Objects.Ptr, login.Inputs.Array(owners), login.Inputs.Array(qualifier))).Value;
+        login.Track(pack.SelectMany(p => (p.Values ?? []).SelectMany(v => new[] { v.Qualifier, v.Value }).Append(p.Owner)));
+        Assert.Equal(40, Bridge.Double(DoublePropertyValueData_Get_Value(Assert.Single(pack[0].Values).Value.Ptr)).Value);
+        Assert.Null(pack[1].Values);
+    }
+
+    [Fact]
+    public void B7_AValueOfTheWrongKindIsAnErrorResult()
+    {
+        using var login = new Login();
+        var (group, length, bolt) = Length(login);
+        var owner = login.Get(SessionObjects_Locate(login.Objects.Ptr, login.Inputs.Text(Jobs.BoltM10)));
+        var material = login.Get(PropDefGroup_CreateStringPropertyDefinition(group.Ptr, login.Inputs.Text("Material")));
+        var text = login.Get(StringPropertyDefinition_CreateStringPropertyValueData(material.Ptr, login.Inputs.Text("steel")));
+        Assert.Contains("A String value cannot be assigned to property 'Length'", login.Object(PropertyOwner_AssignPropertyValue(owner.Ptr, length.Ptr, bolt.Ptr, text.Ptr)).Error);
+    }
+
+    // A Length definition in a new group, given to the Bolt concept.
+    private static (Handle Group, Handle Length, Handle Bolt) Length(Login login)
+    {
+        var group = login.Get(PropDefCatalog_CreatePropDefGroup(login.Get(SessionObjects_Get_PropDefCatalog(login.Objects.Ptr)).Ptr, login.Inputs.Text("Dimensions")));
+        var length = login.Get(PropDefGroup_CreateDoublePropertyDefinition(group.Ptr, login.Inputs.Text("Length")));
+        var bolt = login.Get(SessionObjects_GetByCode(login.Objects.Ptr, login.Inputs.Text("BOLT")));
+        login.Get(Contract_CreatePropertySourceByDefinition(bolt.Ptr, length.Ptr));
+        return (group, length, bolt);
+    }
+
+    [Fact]
+    public void B8_ACollectionIsReadInRanges()
+    {
+        using var login = new Login();
+        var concepts = login.Get(SessionObjects_Get_AllConcepts(login.Objects.Ptr));
+        Assert.Equal(["Fastener", "Bolt"], login.Range(ApiReadOnlyCollection_GetRange(concepts.Ptr, 1, 2)).Value.Select(Jobs.Name));
+        Assert.Single(login.Range(ApiReadOnlyCollection_GetRange(concepts.Ptr, Jobs.Count(concepts) - 1, 10)).Value);
+    }
+
+    [Fact]
+    public void B9_AChangeIsReportedInTheNextResultUntilUnsubscribed()
+    {
+        using var login = new Login();
+        var user = Jobs.CurrentUser(login);
+        SubscribePropertyChanged(user.Ptr);
+        Assert.Equal($"PropertyChanged {user.Id.Cid}:{user.Id.Oid}.Phone", Bridge.Void(User_Set_Phone(user.Ptr, login.Inputs.Text("+7 495 000-00-03"))).Events);
+        UnsubscribePropertyChanged(user.Ptr);
+        Assert.Equal("", Bridge.Void(User_Set_Phone(user.Ptr, login.Inputs.Text(null))).Events);
+    }
+
+    [Fact]
+    public void B10_AnOperationRunsToItsResultAndARollbackUndoesChanges()
+    {
+        using var login = new Login();
+        var operation = login.Get(Session_LoadFullTextIndexAsync(login.Session.Ptr));
+        Bridge.Void(AsyncOperation_Start(operation.Ptr));
+        Bridge.Void(AsyncOperation_Wait(operation.Ptr));
+        Assert.True(Bridge.Bool(AsyncOperation_Get_IsDone(operation.Ptr)).Value);
+        Assert.True(Bridge.Bool(FullTextIndex_CheckIsLoaded(login.Get(AsyncOperationTemplate_Get_Result(operation.Ptr)).Ptr)).Value);
+        var user = Jobs.CurrentUser(login);
+        var transaction = login.Get(SessionObjects_StartTransaction(login.Objects.Ptr));
+        Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Changed")));
+        Assert.True(Bridge.Void(Transaction_Rollback(transaction.Ptr)).Value);
+        Assert.Equal("Anna", Bridge.Text(User_Get_FirstName(user.Ptr)).Value);
+    }
+
+    [Fact]
     public void B11_ReleasingEverythingBringsTheCounterBack()
     {
         var start = GetAllocatedEntitiesCounter();

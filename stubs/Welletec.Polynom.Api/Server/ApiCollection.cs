@@ -50,6 +50,7 @@ internal sealed class ApiCollection<T> : IApiReadOnlyCollection<T>, IApiCollecti
             _items.Add(item);
         }
         if (item is Entity entity) entity.Containers.Add(this);
+        Entity.Journal?.Add(() => Remove(item));
         CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, item, index));
     }
 
@@ -63,6 +64,7 @@ internal sealed class ApiCollection<T> : IApiReadOnlyCollection<T>, IApiCollecti
             _items.RemoveAt(index);
         }
         if (item is Entity entity) entity.Containers.Remove(this);
+        Entity.Journal?.Add(() => Add(item));
         CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, item, index));
         return true;
     }

@@ -20,9 +20,20 @@ internal class Entity : DispatchProxy
         .OrderBy(t => t.FullName, StringComparer.Ordinal)
         .Select((t, i) => (t, i)).ToDictionary(p => p.t, p => 1000 + p.i);
 
+    // An API interface IX is made as the stand-in's internal IXEntity where one is declared: an
+    // interface that adds the capability interfaces objects of that kind also have.
+    private static readonly Dictionary<Type, Type> Implementations = TypeCodes.Keys.Where(t => !t.IsPublic)
+        .SelectMany(t => t.GetInterfaces().Where(i => t.Name == i.Name + "Entity").Select(i => (Api: i, Entity: t)))
+        .ToDictionary(p => p.Api, p => p.Entity);
+
     private readonly Dictionary<string, object?> _values = new();
     private readonly Dictionary<string, Delegate?> _events = new();
     internal readonly HashSet<IApiCollection> Containers = new();
+
+    // The API method a handler runs for (generic lookups read their type argument from it), and
+    // the undo steps of the changes this thread makes while a transaction records them.
+    [ThreadStatic] internal static MethodInfo? Calling;
+    [ThreadStatic] internal static List<Action>? Journal;
 
     public Type Kind { get; private set; } = null!;
     public int ObjectId { get; private set; }
@@ -35,6 +46,7 @@ internal class Entity : DispatchProxy
 
     public static object Create(Type api, int? objectType = null)
     {
+        api = Implementations.GetValueOrDefault(api, api);
         var entity = (Entity)DispatchProxy.Create(api, typeof(Entity));
         entity.Kind = api;
         entity.ObjectId = NewId();
@@ -58,6 +70,8 @@ internal class Entity : DispatchProxy
         set { lock (_values) _values[name] = value; }
     }
 
+    internal List<object?> Values { get { lock (_values) return _values.Values.ToList(); } }
+
     public T Get<T>(string name) => (T)Get(name, typeof(T))!;
 
     public object? Get(string name, Type type)
@@ -73,11 +87,18 @@ internal class Entity : DispatchProxy
 
     public void Set(string name, object? value)
     {
+        bool had;
+        object? old;
         lock (_values)
         {
-            if (_values.TryGetValue(name, out var old) && Equals(old, value)) return;
+            if ((had = _values.TryGetValue(name, out old)) && Equals(old, value)) return;
             _values[name] = value;
         }
+        Journal?.Add(() =>
+        {
+            lock (_values) if (had) _values[name] = old; else _values.Remove(name);
+            Raise(nameof(INotifyPropertyChanged.PropertyChanged), new PropertyChangedEventArgs(name));
+        });
         Raise(nameof(INotifyPropertyChanged.PropertyChanged), new PropertyChangedEventArgs(name));
     }
 
@@ -92,6 +113,7 @@ internal class Entity : DispatchProxy
     {
         if (IsDeleted) return;
         IsDeleted = true;
+        Journal?.Add(() => IsDeleted = false);
         foreach (var container in Containers.ToList()) container.Remove(this);
         Raise(nameof(IApiObject.Deleted), EventArgs.Empty);
     }
@@ -102,7 +124,11 @@ internal class Entity : DispatchProxy
         args ??= [];
         var handler = new[] { Kind }.Concat(Kind.GetInterfaces()).Append(method.DeclaringType!)
             .Select(t => HandlerTable.GetValueOrDefault((t, name))).FirstOrDefault(h => h != null);
-        if (handler != null) return handler(this, args);
+        if (handler != null)
+        {
+            Calling = method;
+            return handler(this, args);
+        }
         switch (name)
         {
             case "get_Identifier": return ApiObjectIdentifier.Create(ObjectId, ObjectType);

@@ -3,12 +3,13 @@
 // add a group per object kind and call it from RegisterAll.
 namespace Welletec.Polynom.Api.Server;
 
-internal static class Handlers
+internal static partial class Handlers
 {
     public static void RegisterAll()
     {
         Sessions();
         Storages();
+        Objects();
     }
 
     private static void Sessions()

@@ -26,6 +26,8 @@ internal sealed class StorageData(IStorageConfiguration configuration, string? d
     public List<ISession> Sessions { get; } = new();
     public ApiCollection<IUser> Users => (ApiCollection<IUser>)Section("Users", typeof(IUser));
 
+    public List<IApiCollection> Sections { get { lock (_sections) return _sections.Values.ToList(); } }
+
     public IApiCollection Section(string name, Type itemType)
     {
         lock (_sections)

@@ -62,7 +62,7 @@ internal sealed class StorageSettings : IStorageConfiguration
 // server-side state. A nested object or array fills an entity- or collection-typed property.
 internal static class DataFile
 {
-    private static readonly Dictionary<string, Type> Sections = new() { ["Users"] = typeof(IUser) };
+    private static readonly Dictionary<string, Type> Sections = new() { ["Users"] = typeof(IUser), ["Concepts"] = typeof(IConcept), ["Groups"] = typeof(IGroup) };
 
     public static void Load(StorageData storage, JsonElement content)
     {
@@ -78,6 +78,7 @@ internal static class DataFile
             var items = storage.Section(section.Name, type);
             foreach (var item in section.Value.EnumerateArray()) items.Add(Build(type, item));
         }
+        StorageObjects.Loaded(storage);
     }
 
     public static object Build(Type api, JsonElement values)

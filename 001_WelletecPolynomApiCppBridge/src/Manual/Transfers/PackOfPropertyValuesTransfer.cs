@@ -29,21 +29,21 @@ public static class PackOfPropertyValuesTransfer
 
             var qualifiedPropertiesIntPtr = new List<IntPtr>();
 
-            foreach (var qualifiedProperty in propertyOwnerAndPropertyValues.Value)
+            foreach (var qualifiedProperty in propertyOwnerAndPropertyValues.Value ?? new Dictionary<IPropertyQualifier, IPropertyValue>())
             {
                 var qualifiedPropertyStruct = new IntPtrPairStruct();
 
                 var qualifiedPropertyPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(qualifiedPropertyStruct));
 
                 qualifiedPropertyStruct.First = CachedObjectsTransfer.GetPtrBy(qualifiedProperty.Key, session);
-                qualifiedPropertyStruct.Second = CachedObjectsTransfer.GetPtrBy( qualifiedProperty.Value, session);
+                qualifiedPropertyStruct.Second = qualifiedProperty.Value == null ? IntPtr.Zero : CachedObjectsTransfer.GetPtrBy( qualifiedProperty.Value, session);
 
                 MarshalWrapper.StructureToPtr(qualifiedPropertyStruct, qualifiedPropertyPtr, false);
 
                 qualifiedPropertiesIntPtr.Add(qualifiedPropertyPtr);
             }
 
-            var valuesPtr = IntPtrArrayTransfer.GetPtrBy(qualifiedPropertiesIntPtr);
+            var valuesPtr = propertyOwnerAndPropertyValues.Value == null ? IntPtr.Zero : IntPtrArrayTransfer.GetPtrBy(qualifiedPropertiesIntPtr);
             propertyPairStruct.Second = valuesPtr;
             
             MarshalWrapper.StructureToPtr(propertyPairStruct, ptr, false);
