@@ -69,12 +69,12 @@ public static class PartlibWrapper
             var silentBool = MarshalUtils.ByteToBool(silent);
             // A set createObject forces creation; otherwise the integrator is told to show its
             // dialog. The object type requested here is always New.
-            var state = createObjectBool ? PartlibIntegrator.CreateObjectState.Force : PartlibIntegrator.CreateObjectState.ShowDialog;
+            var state = createObjectBool ? PartlibIntegrator.CreateObjectState.Single : PartlibIntegrator.CreateObjectState.ManyBeforeAsk;
             // Only this path converts the document type through Utils.GetDocType; the other
             // lookups pass the raw string on.
             var obj = Singleton<PartlibIntegrator>.Instance.GetObjectByLocation(Utils.GetDocType(docTypeStr), locationElementStr,
                 locationViewPointStr, oldLocationLoodsmanStr, state, silentBool,
-                PartlibIntegrator.PartLibObjectType.New);
+                PartlibIntegrator.PartLibObjectType.Full);
             return Result.Ok(PartlibObjectStruct.Create(obj));
         }
         catch (Exception e)

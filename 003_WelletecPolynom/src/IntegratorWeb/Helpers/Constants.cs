@@ -76,6 +76,11 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// </summary>
         public const string DocType3D = "3D";
         /// <summary>
+        /// Набор свойств строки обозначения: его коды задают порядок столбцов строк обозначений
+        /// </summary>
+        public const Welletec.Polynom.Api.PropertyCollectionOptions CurrentDesignationProps =
+            Welletec.Polynom.Api.PropertyCollectionOptions.FilterByLocaleFeature | Welletec.Polynom.Api.PropertyCollectionOptions.FilterDataOnly;
+        /// <summary>
         /// ЗП PartLib
         /// </summary>
         public static string PartLib = "PartLib";

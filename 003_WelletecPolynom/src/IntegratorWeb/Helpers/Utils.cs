@@ -406,7 +406,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <param name="session"></param>
         /// <returns></returns>
         /// <exception cref="Exception"></exception>
-        public static string GetClassName(IElement obj, ISession session)
+        public static string GetClassName(this IElement obj, ISession session)
         {
             if (obj == null)
             {
@@ -473,7 +473,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <param name="prop">Объект свойства структуры изделия</param>
         /// <param name="session">Сессия доступа к объекту БД</param>
         /// <returns>Строку, содержащую класс свойства, или значение кода контракта, если код контракта не содержится в наборе кодов</returns>
-        public static string GetObjectClass(IProperty prop, ISession session)
+        public static string GetObjectClass(this IProperty prop, ISession session)
         {
             var kc = session.Objects.GetKnownConcept(KnownConceptKind.StandardPartClasses);
             
@@ -631,12 +631,12 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
             return deletedDetailing;
         }
 
-        public static bool CheckViewPointInstrument(IViewpoint viewpoint, string testVal)
+        public static bool CheckViewPointInstrument(this IViewpoint viewpoint, string testVal)
         {
             var instrument = GetValue(viewpoint.GetProperty(MethodInstrumentProp));
             // This is always false unless the static Instrument is PartLibKompas3D, whatever the
             // property holds.
-            return Instrument == Instruments.PartLibKompas3D && instrument == testVal;
+            return Instrument == Instruments.Kompas && instrument == testVal;
         }
 
         /// <summary>
@@ -940,7 +940,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <param name="selectedElement">Выбранный элемент</param>
         /// <param name="docType">Тип выбираемой модели</param>
         /// <returns>Видовая точка по умолчанию</returns>
-        public static IViewpoint GetDefaultViewPoint(IElement selectedElement, string docType)
+        public static IViewpoint GetDefaultViewPoint(this IElement selectedElement, string docType)
         {
             // The filters are lazy and run inside the overload below. The result is null when no
             // viewpoint passes both the tool filter and the type filter.

@@ -3,7 +3,6 @@ using Welletec.Polynom.IntegratorWeb.Helpers;
 using Welletec.Polynom.IntegratorWeb.Interfaces;
 using Polynom.Object.DataWeb.Models;
 using Welletec.Polynom.IntegratorWeb.Interfaces.PartLib;
-using Welletec.Polynom.IntegratorWeb.Modules.Specification;
 
 using Welletec.Polynom.IntegratorWeb.Modules.PartLib;
 using System.ComponentModel.DataAnnotations;
@@ -205,7 +204,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             // If the material has no density property, the default value is listed instead, under
             // the same fixed code as both name and property name.
             if (pro != null)
-                Objects.Add(new PartLibPropValueImpl(prop: pro, objectClass));
+                Objects.Add(new PartLibPropValueImpl(prop: pro, objectClass, session));
             else
                 Objects.Add(new PartLibPropValueImpl(value: Constants.dinsityDefaultVal.ToString(), name: "8efb215c-dfe4-411c-b0ce-0b5018d5f718",
                                    propName: "8efb215c-dfe4-411c-b0ce-0b5018d5f718", objectClass: objectClass));
@@ -242,7 +241,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             //Плотность
             if (selectedObjectInfo.DensityProp != null)
-                Objects.Add(new PartLibPropValueImpl(selectedObjectInfo.DensityProp, objectClass));
+                Objects.Add(new PartLibPropValueImpl(selectedObjectInfo.DensityProp, objectClass, session));
             else
                 Objects.Add(new PartLibPropValueImpl(value: Constants.dinsityDefaultVal.ToString(), name: "8efb215c-dfe4-411c-b0ce-0b5018d5f718",
                                    propName: "8efb215c-dfe4-411c-b0ce-0b5018d5f718", objectClass: objectClass));

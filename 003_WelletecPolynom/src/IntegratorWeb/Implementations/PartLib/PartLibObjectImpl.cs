@@ -4,12 +4,12 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
     using Welletec.Polynom.IntegratorWeb.Helpers;
     using Welletec.Polynom.IntegratorWeb.Interfaces.PartLib;
     using Welletec.Polynom.IntegratorWeb.Modules.PartLib;
-    using Polynom.Object.Collections;
-    using Polynom.Object.DataWeb;
-    using Polynom.Object.DataWeb.ComInterop;
+    using global::Polynom.Object.Collections;
+    using global::Polynom.Object.DataWeb;
+    using global::Polynom.Object.DataWeb.ComInterop;
 #pragma warning disable SA1402 // File may only contain a single type
-    using Polynom.Object.DataWeb.Models;
-    using Polynom.Object.ExtensionsWeb;
+    using global::Polynom.Object.DataWeb.Models;
+    using global::Polynom.Object.ExtensionsWeb;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -308,7 +308,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 var errorMessage = docType == "2D" ? Resource.Errors.NotFoundViewPoint2D + " " : Resource.Errors.NotFoundViewPoint3D + " ";
                 switch (Utils.Instrument)
                 {
-                    case Instrument.Kompas3D:
+                    case Instruments.Kompas:
                         errorMessage += Utils.ToolKOMPAS3DValue();
                         break;
                     default:
@@ -326,7 +326,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 var errorMessage = docType == "2D" ? Resource.Errors.NotFoundViewPoint2D + " " : Resource.Errors.NotFoundViewPoint3D + " ";
                 switch (Utils.Instrument)
                 {
-                    case Instrument.Kompas3D:
+                    case Instruments.Kompas:
                         errorMessage += Utils.ToolKOMPAS3DValue();
                         break;
                     default:

@@ -6,7 +6,6 @@ using Welletec.Polynom.Api.Metadata;
 using Welletec.Polynom.IntegratorWeb.Helpers;
 using Welletec.Polynom.IntegratorWeb.Interfaces;
 using Welletec.Polynom.IntegratorWeb.Interfaces.PartLib;
-using Welletec.Polynom.Tools.ComInterop;
 
 namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 {
@@ -19,10 +18,10 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
         /// Ctor
         /// </summary>
         /// <param name="prop">Свойство</param>
-        /// <param name="className">Класс презентации</param>
+        /// <param name="objectClass">Класс презентации</param>
         /// <param name="session">Polynom API Session</param>
         /// <param name="inViewPoint">Видовая</param>
-        public PartLibPropValueImpl(IProperty prop, string className, ISession session, bool inViewPoint = false) : base(string.Empty, className)
+        public PartLibPropValueImpl(IProperty prop, string objectClass, ISession session, bool inViewPoint = false) : base(string.Empty, objectClass)
         {
             // The first constructor reads prop.Definition and prop.Contract without null checks,
             // so only prop itself is guarded. The properties Name, Code, Value and Type are
@@ -55,7 +54,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             }
             // Type is set only for the DesignationProp class, and only then is it written to
             // Attributes. For other classes it stays "".
-            if (className == Constants.DesignationProp)
+            if (objectClass == Constants.DesignationProp)
             {
                 if (prop.Contract.Code == Constants.StandartMaterialPartCommon)
                 {
@@ -88,9 +87,9 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             // Inside a viewpoint, method parameter names lose the "_Method3D" and "_Method2D"
             // suffixes. The "@" character is removed only when Utils.Instrument is Compass3D.
-            if (inViewPoint && className == Constants.MethodParameters)
+            if (inViewPoint && objectClass == Constants.MethodParameters)
             {
-                if (Utils.Instrument == Instrument.Compass3D)
+                if (Utils.Instrument == Instruments.Kompas)
                 {
                     Name = Name.Replace("@", "");
                 }
@@ -146,7 +145,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             Attributes.Add(Constants.Name, Name);
             Attributes.Add(Constants.Code, Code);
             Attributes.Add(Constants.Value, Value);
-            if (className == Constants.DesignationProp)
+            if (objectClass == Constants.DesignationProp)
             {
                 Attributes.Add(Constants.Type, Type);
             }
@@ -199,7 +198,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             if (inViewPoint && className == Constants.MethodParameters)
             {
-                if (Utils.Instrument == Instrument.Compass3D)
+                if (Utils.Instrument == Instruments.Kompas)
                 {
                     Name = Name.Replace("@", "");
                 }
@@ -230,14 +229,14 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
         /// </summary>
         /// <param name="value">Значение</param>
         /// <param name="name">Наименование</param>
-        /// <param name="code">Код</param>
-        /// <param name="className">Класс презентации</param>
-        public PartLibPropValueImpl(string value, string name, string code, string className) : base(string.Empty, className)
+        /// <param name="propName">Код</param>
+        /// <param name="objectClass">Класс презентации</param>
+        public PartLibPropValueImpl(string value, string name, string propName, string objectClass) : base(string.Empty, objectClass)
         {
             // Only Attributes are filled here. The typed Value, Name, Code and Type properties
             // keep their "" defaults.
             Attributes.Add(Constants.Name, name);
-            Attributes.Add(Constants.Code, code);
+            Attributes.Add(Constants.Code, propName);
             Attributes.Add(Constants.Value, value);
         }
         /// <summary>

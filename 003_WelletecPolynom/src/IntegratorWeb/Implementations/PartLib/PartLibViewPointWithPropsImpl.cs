@@ -2,7 +2,6 @@ using Welletec.Polynom.Api;
 using Welletec.Polynom.Api.Metadata;
 using Welletec.Polynom.IntegratorWeb.Helpers;
 using Welletec.Polynom.IntegratorWeb.Interfaces;
-using Welletec.Polynom.Tools.ComInterop;
 
 namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 {

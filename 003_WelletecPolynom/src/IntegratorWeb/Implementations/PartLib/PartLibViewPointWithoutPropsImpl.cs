@@ -3,7 +3,6 @@ using System.Linq;
 using Welletec.Polynom.Api;
 using Welletec.Polynom.IntegratorWeb.Helpers;
 using Welletec.Polynom.IntegratorWeb.Interfaces;
-using Welletec.Polynom.Tools.ComInterop;
 
 namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 {

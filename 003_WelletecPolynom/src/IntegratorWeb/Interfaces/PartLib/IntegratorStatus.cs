@@ -27,6 +27,11 @@ namespace Welletec.Polynom.IntegratorWeb.Interfaces.PartLib
 		/// Выдано предупреждение
 		/// </summary>
 		ShowError = 4,
+
+		/// <summary>
+		/// Создан 2D-элемент
+		/// </summary>
+		Created2DElement = 8,
 	}
 
 }

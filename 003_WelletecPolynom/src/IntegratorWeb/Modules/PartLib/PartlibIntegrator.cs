@@ -12,6 +12,7 @@ using Welletec.Polynom.IntegratorWeb.Interfaces.PartLib;
 using Welletec.Polynom.IntegratorWeb.Resource;
 using Welletec.Polynom.Tools;
 using Welletec.Polynom.Tools.Log;
+using Log = Welletec.Polynom.Tools.Log;
 using Polynom.Object.ExtensionsWeb;
 
 namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
@@ -245,8 +246,8 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         {
             return docType switch
             {
-                IntegratorWeb.Helpers.Constants.Type2d => PartLibView.Viewpoint2D,
-                IntegratorWeb.Helpers.Constants.Type3d => PartLibView.Viewpoint3D,
+                IntegratorWeb.Helpers.Constants.DocType2D => PartLibView.Viewpoint2D,
+                IntegratorWeb.Helpers.Constants.DocType3D => PartLibView.Viewpoint3D,
                 _ => PartLibView.Document
             };
         }
@@ -817,7 +818,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                 {
                     _hsLocation[locationPolynom] = new Dictionary<string, string>();
                 }
-                string correctLocation = GetCorrectLocation(locationOld, locationPolynom, "", _session, IntegratorWeb.Helpers.Constants.Type2d);
+                string correctLocation = GetCorrectLocation(locationOld, locationPolynom, "", _session, IntegratorWeb.Helpers.Constants.DocType2D);
                 Log.Logger.Current.Info(correctLocation);
 
                 IElement selectedElement = GetIElementByLocation(correctLocation, _session);
@@ -940,7 +941,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
             string className = Utils.GetClassName(element, _session);
             SelectedPartLibObject =
                 new PartLibObjectLiteImpl(hsLocation, className, element, _session,
-                    IntegratorWeb.Helpers.Constants.Type2d, viewPoint);
+                    IntegratorWeb.Helpers.Constants.DocType2D, viewPoint);
             
             return SelectedPartLibObject;
         }
@@ -1019,7 +1020,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                 {
                     return SelectedPartLibObject;
                 }
-                SelectedPartLibObject = Singleton<PartlibIntegrator>.Instance.GetPartLibObject(IntegratorWeb.Helpers.Constants.Type2d,
+                SelectedPartLibObject = Singleton<PartlibIntegrator>.Instance.GetPartLibObject(IntegratorWeb.Helpers.Constants.DocType2D,
                     locationOldViewPoint, locaitonSelectedViewPoint);
 
                 return SelectedPartLibObject;
@@ -1323,8 +1324,8 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         {
             return docType switch
             {
-                Helpers.Constants.Type2d => PartLibIntegrationOptions.Doc2D,
-                Helpers.Constants.Type3d => PartLibIntegrationOptions.Doc3D,
+                Helpers.Constants.DocType2D => PartLibIntegrationOptions.Doc2D,
+                Helpers.Constants.DocType3D => PartLibIntegrationOptions.Doc3D,
                 _ => PartLibIntegrationOptions.DocSpc
             };
         }
