@@ -10,6 +10,7 @@ internal static partial class Handlers
         Sessions();
         Storages();
         Objects();
+        PartLib();
     }
 
     private static void Sessions()

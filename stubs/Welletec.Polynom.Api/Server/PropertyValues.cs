@@ -40,6 +40,7 @@ internal static class ValueStore
     {
         [PropertyType.Double] = typeof(IDoublePropertyValue),
         [PropertyType.String] = typeof(IStringPropertyValue),
+        [PropertyType.Boolean] = typeof(IBooleanPropertyValue),
     };
 
     private static Dictionary<(object?, IPropertyDefinition), IPropertyValue> Of(object owner)

@@ -79,6 +79,7 @@ internal static class DataFile
             foreach (var item in section.Value.EnumerateArray()) items.Add(Build(type, item));
         }
         StorageObjects.Loaded(storage);
+        PartLibrary.Loaded(storage);
     }
 
     public static object Build(Type api, JsonElement values)
