@@ -4,6 +4,8 @@
 // through FreeResultStructNE.
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 
 namespace PartlibHost;
 
@@ -12,6 +14,9 @@ public struct ErrorStruct { public nint Type; public nint Message; public nint S
 public struct StoragesStruct { public nint ServiceName; public nint StorageNames; }
 public struct ArrayOfIntPtrsStruct { public int Length; public nint ArrayPtr; }
 public struct PartlibObjectStruct { public nint Xml; }
+
+// A window message as the User32 stand-in (stubs/User32) queues it.
+public struct Msg { public nint HWnd; public uint Message; public nint WParam; public nint LParam; public uint Time; public int X, Y; }
 
 public struct PartlibSettingsStruct
 {
@@ -96,6 +101,45 @@ public static unsafe class Native
         Marshal.Copy(text, bytes, 0, bytes.Length);
         return Encoding.UTF32.GetString(bytes);
     }
+
+    public static string? Xml(nint payload) => String(Marshal.PtrToStructure<PartlibObjectStruct>(payload).Xml);
+
+    // The host window's side of User32: takes the oldest posted message, if any.
+    private static nint _peekMessage;
+
+    public static Msg? PeekMessage()
+    {
+        if (_peekMessage == 0)
+            _peekMessage = NativeLibrary.GetExport(NativeLibrary.Load(OperatingSystem.IsWindows() ? "user32.dll" : Path.Combine(AppContext.BaseDirectory, "libUser32.dll.so")),
+                OperatingSystem.IsWindows() ? "PeekMessageW" : "PeekMessage");
+        Msg message;
+        return ((delegate* unmanaged<Msg*, nint, uint, uint, uint, int>)_peekMessage)(&message, 0, 0, 0, 1) != 0 ? message : null;
+    }
+
+    // An object's XML, one line per object: its class and attributes, locations shortened to
+    // cls:id; the root also shows its id.
+    public static string Outline(string? xml) => xml == null ? "none" : string.Join("\n", XElement.Parse(xml).DescendantsAndSelf("object").Select(o =>
+        new string(' ', 2 * o.Ancestors("object").Count()) + o.Attribute("class")!.Value + (o.Parent == null ? $" [{Short(o.Attribute("id")!.Value)}]" : "") + " " +
+        string.Join(", ", o.Element("attributes")!.Elements().Select(a => $"{a.Attribute("name")!.Value}={Short(a.Value)}"))));
+
+    // An object's XML in one line: its name and id, then what it holds: data values, the selected
+    // viewpoint, the viewpoints listed and the designation rows ("more" when more rows follow).
+    public static string Summary(string? xml)
+    {
+        if (xml == null) return "none";
+        var root = XElement.Parse(xml);
+        IEnumerable<XElement> Children(XElement o, string cls) => o.Elements("objects").Elements("object").Where(c => c.Attribute("class")!.Value == cls);
+        string? Attr(XElement o, string name) => o.Element("attributes")!.Elements().FirstOrDefault(a => a.Attribute("name")!.Value == name)?.Value;
+        var parts = Children(root, "Info").Select(i => $"{i.Elements("objects").Elements("object").Count()} data values")
+            .Concat(Children(root, "ViewPoint").SelectMany(v => Children(v, "Info")).SelectMany(i => i.Elements("objects").Elements("object"))
+                .Where(p => Attr(p, "Code") == "@NameViewpoint").Select(p => $"viewpoint {Attr(p, "Value")}"))
+            .Concat(Children(root, "ViewPoints").Select(v => $"{v.Elements("objects").Elements("object").Count()} listed"))
+            .Concat(Children(root, "Designations").Select(d => $"designations [{string.Join(", ", Children(d, "Designation").Select(r => Short(Attr(r, "PolynomId")!)))}]"
+                + (Attr(d, "ThereAreMoreElementsInGroup") != null ? " more" : "")));
+        return $"{Attr(root, "DisplayName")} [{Short(root.Attribute("id")!.Value)}]: {string.Join(", ", parts)}";
+    }
+
+    private static string Short(string text) => Regex.Replace(text, @"<location [^>]*cls=""([^""]*)"" id=""([^""]*)""></location>", "$1:$2");
 
     public static Storages Storages(nint payload)
     {

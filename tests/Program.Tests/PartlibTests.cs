@@ -1,5 +1,6 @@
 using PartlibHost;
 using Welletec.Polynom.IntegratorWeb.Helpers;
+using Welletec.Polynom.IntegratorWeb.Modules.PartLib;
 using static PartlibHost.Exports;
 
 namespace Program.Tests;
@@ -73,6 +74,86 @@ public unsafe class PartlibTests
         var unknown = Sample.ConstructorLocation(Sample.OldUnknown);
         Assert.Equal((null, null), (unknown.Value, unknown.Error));
         Assert.StartsWith("error System.ArgumentOutOfRangeException", Sample.GroupLocation(Sample.OldWithoutId).Error);
+    }
+
+    private const string M8 = "Element:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a11", M10 = "Element:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a12",
+        M12 = "Element:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13";
+
+    // The 2D object carries the data (mass converted to kg), the viewpoint and the applicable
+    // nuts' rows (M16 is not applicable on this path); the reused object takes the next id.
+    [Fact]
+    public void P6_AnElementAndItsViewpointGiveTheObjectForEachDocType()
+    {
+        Sample.Login(Hash);
+        Assert.Equal($"Nut M8 [{M8}]: 23 data values", Native.Summary(Sample.Pick(Sample.M8, Sample.M8In2D, "").Value));
+        var xml = Sample.Pick(Sample.M8, Sample.M8In2D, "2D").Value;
+        Assert.Equal($"Nut M8 [{M8}]: 23 data values, viewpoint Nut M8 2D, 1 listed, designations [{M8}, {M10}, {M12}]", Native.Summary(xml));
+        Assert.Contains("DesignationProp Name=Mass, Code=@PartLibPart.@MACC, Value=0.0103, Type=Other", Native.Outline(xml));
+        Assert.StartsWith($"Nut M10 [{M10}]: 23 data values, viewpoint Nut M10 3D", Native.Summary(Sample.Pick(Sample.M10, Sample.M10In3D, "3D").Value));
+    }
+
+    [Fact]
+    public void P6_AnUnknownElementABoltAndANutWithout3DViewpointGiveNoObject()
+    {
+        Sample.Login(Hash);
+        var replies = new[] { Sample.Pick(Sample.Missing, Sample.M8In2D, "2D"), Sample.Pick(Sample.Bolt, Sample.Bolt, "2D"), Sample.Pick(Sample.M16, Sample.M16In2D, "3D") };
+        Assert.All(replies, r => Assert.Equal((null, null), (r.Value, r.Error)));
+    }
+
+    [Fact]
+    public void P7_AnElementOrOldLocationGivesTheObject()
+    {
+        Sample.Login(Hash);
+        Assert.StartsWith($"Nut M10 [{M10}]: 23 data values, viewpoint Nut M10 3D", Native.Summary(Sample.PickByLocation(Sample.M10, Sample.M10In3D, "", "3D", false).Value));
+        Assert.StartsWith("Nut M12 [BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13]: 23 data values, viewpoint Nut M12 2D",
+            Native.Summary(Sample.PickByLocation("", "", "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13", "2D", false).Value));
+    }
+
+    // Not found: status kept without create, Cancelled with create (the storage asks); a bolt: ShowError.
+    [Fact]
+    public void P7_AnUnknownLocationOrABoltGiveNoObjectAndSetTheStatus()
+    {
+        Sample.Login(Hash);
+        Assert.Null(Sample.PickByLocation(Sample.Missing, "", "", "2D", false).Value);
+        Assert.Equal(1u, GetStatusNE());
+        Assert.Null(Sample.PickByLocation(Sample.Missing, "", "", "2D", true).Value);
+        Assert.Equal(0u, GetStatusNE());
+        Assert.Null(Sample.PickByLocation(Sample.Bolt, "", "", "2D", true).Value);
+        Assert.Equal(4u, GetStatusNE());
+    }
+
+    [Fact]
+    public void P8_TheSilentSessionInsertsTheSimplifiedObject()
+    {
+        Assert.Equal($"Nut M12 [{M12}]: 24 data values, viewpoint Nut M12 2D", Native.Summary(Sample.InsertSilently(Hash, Sample.M12, Sample.M12In2D, "2D").Value));
+    }
+
+    [Fact]
+    public void P10_HotSpotValuesListTheNutsAndOneGivesItsObject()
+    {
+        Sample.Login(Hash);
+        Assert.Equal(@"|d||8||10||12||16\r\n", PartlibIntegrator.Instance.GetHsValue(Sample.OldM8In2D, Sample.M8In2D));
+        Assert.Equal("Nut M10 [Viewpoint:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a31]: 24 data values, viewpoint Nut M10 2D",
+            Native.Summary(PartlibIntegrator.Instance.GetObjectByHsValue("10", Sample.M8In2D).Xml));
+    }
+
+    [Fact]
+    public void P11_DesignationPagesComeOneByOneAnnouncedToTheWindow()
+    {
+        Sample.Login(Hash);
+        Sample.Pick(Sample.M8, Sample.M8In2D, "2D");
+        var pages = Sample.CollectDesignations("2D", Sample.M8In2D, 0x1001, 0x2002);
+        Assert.All(pages, p => Assert.Equal((0x1001, 0x1513u, 0x2002, 0x1315), (p.Message.HWnd, p.Message.Message, p.Message.WParam, p.Message.LParam)));
+        Assert.Equal([$"Nut M8 [{M8}]: designations [{M8}] more", $"Nut M8 [{M8}]: designations [{M8}, {M10}, {M12}]"], pages.Select(p => Native.Summary(p.Xml)));
+    }
+
+    [Fact]
+    public void P12_AViewpointIsFoundAgainOnAnotherNutAndLocationsAreLookedUp()
+    {
+        Sample.Login(Hash);
+        Assert.EndsWith("viewpoint Nut M10 2D", Native.Summary(PartlibIntegrator.Instance.GetViewPointByFindAndReplace(Sample.M8In2D, Sample.M10).Xml));
+        Assert.Equal(Sample.M12, PartlibIntegrator.Instance.SplitTkrLocation("BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13"));
+        Assert.Contains("cls=\"Group\" id=\"7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a00\"", PartlibIntegrator.Instance.GetStartUpLocation());
     }
 
     // Every other test frees its results through these exports; here each takes a zero pointer.

@@ -50,7 +50,7 @@ internal static class PartLibrary
         location == null ? null : BareId.Replace(location.Trim(), m => ":" + Guid.ParseExact(m.Groups[1].Value, "N"));
 
     public static IEnumerable<IConcept> Realized(Entity owner) =>
-        owner.Get<IApiReadOnlyCollection<IContract>>(nameof(IPropertyOwner.RealizedContracts)).OfType<IConcept>();
+        owner.Get<IApiReadOnlyCollection<IContract>>(nameof(IPropertyOwner.RealizedContracts)).OfType<IConcept>().Concat(PartLibraryObjects.Inherited(owner));
 
     public static IEnumerable<IConcept> SelfAndSupers(IConcept? concept)
     {
@@ -137,6 +137,7 @@ internal static class PartLibrary
     {
         JsonValueKind.Number => new DoublePropertyValueData(definition, DoublePropertyMode.Value, value.GetDouble(), value.GetDouble(), value.GetDouble(), 0, 0, null),
         JsonValueKind.True or JsonValueKind.False => new BooleanPropertyValueData(definition, value.GetBoolean()),
+        JsonValueKind.Object => PartLibraryObjects.Measured(definition, value),
         _ => new StringPropertyValueData(definition, value.GetString()),
     };
 }

@@ -11,6 +11,7 @@ internal static partial class Handlers
         Storages();
         Objects();
         PartLib();
+        PartLibObjects();
     }
 
     private static void Sessions()

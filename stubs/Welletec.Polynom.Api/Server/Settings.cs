@@ -62,7 +62,8 @@ internal sealed class StorageSettings : IStorageConfiguration
 // server-side state. A nested object or array fills an entity- or collection-typed property.
 internal static class DataFile
 {
-    private static readonly Dictionary<string, Type> Sections = new() { ["Users"] = typeof(IUser), ["Concepts"] = typeof(IConcept), ["Groups"] = typeof(IGroup) };
+    private static readonly Dictionary<string, Type> Sections = new() { ["Users"] = typeof(IUser), ["Concepts"] = typeof(IConcept), ["Groups"] = typeof(IGroup),
+        ["LinkDefinitions"] = typeof(ILinkDefinition), ["MeasureEntities"] = typeof(IMeasureEntity) };
 
     public static void Load(StorageData storage, JsonElement content)
     {
@@ -80,6 +81,7 @@ internal static class DataFile
         }
         StorageObjects.Loaded(storage);
         PartLibrary.Loaded(storage);
+        PartLibraryObjects.Loaded(storage);
     }
 
     public static object Build(Type api, JsonElement values)

@@ -801,6 +801,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
 
         public static void RunInMainThread(Action action)
         {
+            action();
         }
         
         public static IPropertyQualifier FindConceptPropertySourceByName(

@@ -122,7 +122,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
                 var location = ownerGroup.First();
                 var appl = applicability.First();
-                
+                var i = 0;
 
                 foreach (var filteredElement in genericElements.Select(filteredElement => designations[filteredElement]))
                 {
@@ -143,7 +143,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                     // Move to the location and applicability of the next element, whether or not
                     // this one was added.
                     location = ownerGroup.NextOrDefault(location);
-                    appl = applicability.NextOrDefault(appl);
+                    appl = ++i < applicability.Count ? applicability[i] : default;
 
 
                 }
@@ -302,6 +302,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             var location = ownerGroup.First();
             var appl = applicability.First();
+            var i = 0;
             int counterForCurrent = 0;
 
             foreach (var filteredElement in elements.Select(filteredElement => designations[filteredElement]))
@@ -319,7 +320,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 }
                 #endregion
                 location = ownerGroup.NextOrDefault(location);
-                appl = applicability.NextOrDefault(appl);
+                appl = ++i < applicability.Count ? applicability[i] : default;
 
 
             }

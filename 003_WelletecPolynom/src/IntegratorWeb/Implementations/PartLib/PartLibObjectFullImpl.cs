@@ -88,8 +88,8 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 			// read it.
 			Element = selectedObjectInfo
 				.SelectedObject;
-			// The first call builds the instance. Later calls overwrite class, session, doc type
-			// and name, then rebuild the children.
+			// The first call builds the instance. Later calls overwrite id, class, session, doc
+			// type and name, then rebuild the children.
 			if (partLibObject == null)
 			{
 				partLibObject =
@@ -103,6 +103,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 			partLibObject.Class =
 				selectedObjectInfo
 					.Classname;
+			partLibObject.Id = location;
 			partLibObject.Session = session;
 			partLibObject.DocType = docType;
 			partLibObject

@@ -205,12 +205,12 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 Name = Name.Replace(Constants.MethodNameReplace3D, "");
                 Name = Name.Replace(Constants.MethodNameReplace2D, "");
             }
-            if (Name == "@MACC")
+            if (propVal.Definition.Code == "@MACC")
             {
                 Value = Utils.ConvertMass(propVal, session).ToString(CultureInfo.InvariantCulture);
             }
 
-            if (Name == "8efb215c-dfe4-411c-b0ce-0b5018d5f718")
+            if (propVal.Definition.Code == "8efb215c-dfe4-411c-b0ce-0b5018d5f718")
             {
                 Value = Utils.ConvertDensity(propVal, session).ToString(CultureInfo.InvariantCulture);
             }

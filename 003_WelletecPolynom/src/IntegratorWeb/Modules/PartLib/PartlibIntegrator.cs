@@ -1205,7 +1205,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                     if (!viewPointPropValueElem.Value.Select(p => p)
                         .Where(p => p.Value.Definition.Code.Equals(p.Value.Definition.Code))
                         .Select(property => new {prop = selectedObject.GetProperty(property.Value.Definition.Code), property})
-                        .Where(d => d.prop.Value != d.property.Value)
+                        .Where(d => Utils.GetValue(d.prop?.Value) != Utils.GetValue(d.property.Value))
                         .Select(d => d.property)
                         .Any())
                     {
