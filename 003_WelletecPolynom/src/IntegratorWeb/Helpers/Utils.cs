@@ -634,7 +634,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         public static bool CheckViewPointInstrument(this IViewpoint viewpoint, string testVal)
         {
             var instrument = GetValue(viewpoint.GetProperty(MethodInstrumentProp));
-            // This is always false unless the static Instrument is PartLibKompas3D, whatever the
+            // This is always false unless the static Instrument is Kompas, whatever the
             // property holds.
             return Instrument == Instruments.Kompas && instrument == testVal;
         }

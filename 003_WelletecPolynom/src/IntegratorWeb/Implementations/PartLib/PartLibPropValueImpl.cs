@@ -86,7 +86,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             }
 
             // Inside a viewpoint, method parameter names lose the "_Method3D" and "_Method2D"
-            // suffixes. The "@" character is removed only when Utils.Instrument is Compass3D.
+            // suffixes. The "@" character is removed only when Utils.Instrument is Kompas.
             if (inViewPoint && objectClass == Constants.MethodParameters)
             {
                 if (Utils.Instrument == Instruments.Kompas)
