@@ -75,7 +75,7 @@ unsafe
         Title("P6 Pick by element and viewpoint");
         Console.WriteLine($"docType \"\": {Native.Summary(Sample.Pick(Sample.M8, Sample.M8In2D, "").Value)}");
         Console.WriteLine($"docType \"3D\": {Native.Summary(Sample.Pick(Sample.M8, Sample.M8In3D, "3D").Value)}");
-        Console.WriteLine($"docType \"2D\":\n{Native.Outline(Sample.Pick(Sample.M8, Sample.M8In2D, "2D").Value)}");
+        Console.WriteLine($"docType \"2D\":\n{System.Xml.Linq.XElement.Parse(Sample.Pick(Sample.M8, Sample.M8In2D, "2D").Value!)}");
         Console.WriteLine($"unknown element: {Native.Summary(Sample.Pick(Sample.Missing, Sample.M8In2D, "2D").Value)}");
         Console.WriteLine($"bolt: {Native.Summary(Sample.Pick(Sample.Bolt, Sample.Bolt, "2D").Value)}");
         Console.WriteLine($"M16 in 3D: {Native.Summary(Sample.Pick(Sample.M16, Sample.M16In2D, "3D").Value)}");
