@@ -37,7 +37,7 @@ public static unsafe class Bridge
 
     public static Reply<Handle?> Object(nint result) => Take<Handle?>(result, Keep, Exports.FreeApiObjectStruct);
     public static Reply<string?> Text(nint result) => Take(result, StringTransfer.GetStringByPtr, Exports.FreeString);
-    public static Reply<Guid> Guid(nint result) => Take(result, ReadGuid, Exports.FreeGuid);
+    public static Reply<Guid> Guid(nint result) => Take(result, GuidTransfer.GetGuidByPtr, Exports.FreeGuid);
 
     public static Reply<DateTime> Date(nint result) => Take(result, p =>
     {
@@ -153,37 +153,29 @@ public static unsafe class Bridge
     private static List<string> Each<T>(nint arrayStructPtr, Func<T, string> describe) where T : struct =>
         Pointers(arrayStructPtr).Select(p => describe(Marshal.PtrToStructure<T>(p))).ToList();
 
-    public static Guid ReadGuid(nint arrayStructPtr)
-    {
-        var array = Marshal.PtrToStructure<ArrayStruct>(arrayStructPtr);
-        var bytes = new byte[array.Length];
-        Marshal.Copy(array.ArrayPtr, bytes, 0, bytes.Length);
-        return new Guid(bytes);
-    }
-
     public static ConnectionInfo ReadConnection(nint p)
     {
         var c = Marshal.PtrToStructure<ConnectionStruct>(p);
-        return new ConnectionInfo(c.Id == 0 ? System.Guid.Empty : ReadGuid(c.Id), Str(c.Name), Str(c.DisplayName), Str(c.Address), Str(c.Port), c.ConnectionTimeout);
+        return new ConnectionInfo(GuidTransfer.GetGuidByPtr(c.Id), Str(c.Name), Str(c.DisplayName), Str(c.Address), Str(c.Port), c.ConnectionTimeout);
     }
 
     public static ServiceConnectionInfo ReadServiceConnection(nint p)
     {
         var c = Marshal.PtrToStructure<ServiceConnectionStruct>(p);
-        return new ServiceConnectionInfo(ReadGuid(c.Id), Str(c.Name), Str(c.Address), Str(c.Port), Str(c.Version), c.IsDefault, c.IsValid);
+        return new ServiceConnectionInfo(GuidTransfer.GetGuidByPtr(c.Id), Str(c.Name), Str(c.Address), Str(c.Port), Str(c.Version), c.IsDefault, c.IsValid);
     }
 
     public static List<DefinitionInfo> ReadDefinitions(nint p) => Pointers(p).Select(d =>
     {
         var s = Marshal.PtrToStructure<SessionDefinitionStruct>(d);
-        return new DefinitionInfo(ReadGuid(s.StorageId), Str(s.ServiceName), Str(s.DisplayName), ReadConnection(s.Connection));
+        return new DefinitionInfo(GuidTransfer.GetGuidByPtr(s.StorageId), Str(s.ServiceName), Str(s.DisplayName), ReadConnection(s.Connection));
     }).ToList();
 
     public static List<StorageInfo> ReadConfiguration(nint p) => Pointers(Marshal.PtrToStructure<ConfigurationStruct>(p).Storages).Select(d =>
     {
         var s = Marshal.PtrToStructure<StorageConfigurationStruct>(d);
         var a = Marshal.PtrToStructure<AuthorizationInfoStruct>(s.AuthorizationInfo);
-        return new StorageInfo(ReadGuid(s.Id), Str(s.Name), Str(s.ProviderType), Str(s.DataSource), s.Port, Str(s.InitialCatalog), Str(s.SchemaName), Str(a.UserName), Str(a.Password), a.IntegratedSecurity);
+        return new StorageInfo(GuidTransfer.GetGuidByPtr(s.Id), Str(s.Name), Str(s.ProviderType), Str(s.DataSource), s.Port, Str(s.InitialCatalog), Str(s.SchemaName), Str(a.UserName), Str(a.Password), a.IntegratedSecurity);
     }).ToList();
 
     public static ClientInfo ReadClient(nint p)

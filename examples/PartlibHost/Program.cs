@@ -88,7 +88,7 @@ unsafe
     {
         Title("P7 Pick by location");
         Console.WriteLine($"M10, 3D viewpoint: {Native.Summary(Sample.PickByLocation(Sample.M10, Sample.M10In3D, "", "3D", false).Value)}");
-        Console.WriteLine($"Loodsman location of M12: {Native.Summary(Sample.PickByLocation("", "", "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13", "2D", false).Value)}");
+        Console.WriteLine($"Loodsman location of M12: {Native.Summary(Sample.PickByLocation("", "", Sample.NutM12, "2D", false).Value)}");
         Console.WriteLine($"unknown, no create: {Native.Summary(Sample.PickByLocation(Sample.Missing, "", "", "2D", false).Value)}, GetStatusNE: {GetStatusNE()}");
         Console.WriteLine($"unknown, create: {Native.Summary(Sample.PickByLocation(Sample.Missing, "", "", "2D", true).Value)}, GetStatusNE: {GetStatusNE()} (0 = Cancelled)");
         Console.WriteLine($"bolt, create: {Native.Summary(Sample.PickByLocation(Sample.Bolt, "", "", "2D", true).Value)}, GetStatusNE: {GetStatusNE()} (4 = ShowError)");
@@ -126,7 +126,7 @@ unsafe
     {
         Title("P12 Lookups");
         Console.WriteLine($"GetViewPointByFindAndReplace(M8 2D, M10): {Native.Summary(PartlibIntegrator.Instance.GetViewPointByFindAndReplace(Sample.M8In2D, Sample.M10).Xml)}");
-        Console.WriteLine($"SplitTkrLocation: {PartlibIntegrator.Instance.SplitTkrLocation("BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13")}");
+        Console.WriteLine($"SplitTkrLocation: {PartlibIntegrator.Instance.SplitTkrLocation(Sample.NutM12)}");
         Console.WriteLine($"GetStartUpLocation: {PartlibIntegrator.Instance.GetStartUpLocation()}");
     }
 

@@ -9,7 +9,7 @@ public static unsafe class Sample
 {
     public const string ClientId = "PartlibHost";
     public const int AllViewpoints = 0, Viewpoints2D = 1;
-    public const string NutM8 = "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a11";
+    public const string NutM8 = "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a11", NutM12 = "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13";
 
     // Old PartLib locations as a CAD document keeps them: "<system>***<kind>***<name>:<id>[<size>]",
     // the id with or without hyphens.

@@ -106,7 +106,7 @@ public unsafe class PartlibTests
         Sample.Login(Hash);
         Assert.StartsWith($"Nut M10 [{M10}]: 23 data values, viewpoint Nut M10 3D", Native.Summary(Sample.PickByLocation(Sample.M10, Sample.M10In3D, "", "3D", false).Value));
         Assert.StartsWith("Nut M12 [BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13]: 23 data values, viewpoint Nut M12 2D",
-            Native.Summary(Sample.PickByLocation("", "", "BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13", "2D", false).Value));
+            Native.Summary(Sample.PickByLocation("", "", Sample.NutM12, "2D", false).Value));
     }
 
     // Not found: status kept without create, Cancelled with create (the storage asks); a bolt: ShowError.
@@ -152,7 +152,7 @@ public unsafe class PartlibTests
     {
         Sample.Login(Hash);
         Assert.EndsWith("viewpoint Nut M10 2D", Native.Summary(PartlibIntegrator.Instance.GetViewPointByFindAndReplace(Sample.M8In2D, Sample.M10).Xml));
-        Assert.Equal(Sample.M12, PartlibIntegrator.Instance.SplitTkrLocation("BOSimple***Unknown:7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a13"));
+        Assert.Equal(Sample.M12, PartlibIntegrator.Instance.SplitTkrLocation(Sample.NutM12));
         Assert.Contains("cls=\"Group\" id=\"7c2e5a10-4d3b-4f8e-9a1c-2b6d8e0f3a00\"", PartlibIntegrator.Instance.GetStartUpLocation());
     }
 

@@ -17,6 +17,14 @@ internal interface IApiCollection
 internal static class ApiCollection
 {
     public static IApiCollection Create(Type itemType) => (IApiCollection)Activator.CreateInstance(typeof(ApiCollection<>).MakeGenericType(itemType))!;
+
+    // A collection made from a snapshot of items.
+    public static ApiCollection<T> Of<T>(IEnumerable<T> items) where T : class
+    {
+        var collection = new ApiCollection<T>();
+        foreach (var item in items) collection.Add(item);
+        return collection;
+    }
 }
 
 internal sealed class ApiCollection<T> : IApiReadOnlyCollection<T>, IApiCollection where T : class

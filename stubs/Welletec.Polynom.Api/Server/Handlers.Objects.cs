@@ -194,9 +194,7 @@ internal static partial class Handlers
         Entity.On<IFullTextIndex>(nameof(IFullTextIndex.Search), (index, args) =>
         {
             var names = index["Names"] as List<(string Name, IApiObject Item)> ?? throw new ApiException("The full-text index is not loaded.");
-            var found = ApiCollection.Create(typeof(IApiObject));
-            foreach (var (_, item) in names.Where(n => n.Name.Contains((string)args[0]!, StringComparison.CurrentCultureIgnoreCase))) found.Add(item);
-            return found;
+            return ApiCollection.Of(names.Where(n => n.Name.Contains((string)args[0]!, StringComparison.CurrentCultureIgnoreCase)).Select(n => n.Item));
         });
 
         Entity.On<ISessionObjects>(nameof(ISessionObjects.StartTransaction), (objects, _) => Operations.StartTransaction(objects));

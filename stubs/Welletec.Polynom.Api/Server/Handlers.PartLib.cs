@@ -93,7 +93,14 @@ internal static class PartLibrary
         foreach (var concept in StorageObjects.Concepts(storage).ToList())
             if (Entity.Of(concept)["PropertyDefinitions"] is JsonElement definitions)
                 foreach (var item in definitions.EnumerateArray())
-                    concept.CreatePropertySource(Definition(storage, ref group, item));
+                {
+                    var definition = Definition(storage, ref group, item);
+                    concept.CreatePropertySource(definition);
+                    var source = Entity.Of(concept.GetConceptPropertySource(definition));
+                    foreach (var (flag, name) in new[] { ("Hidden", "IsHidden"), ("Computed", "Computed") })
+                        if (item.TryGetProperty(flag, out var on)) source[name] = on.GetBoolean();
+                    if (item.TryGetProperty("DisplayName", out var displayName)) source["DisplayName"] = displayName.GetString();
+                }
         foreach (var owner in StorageObjects.All(storage).ToList())
         {
             if (owner["Concepts"] is JsonElement codes)

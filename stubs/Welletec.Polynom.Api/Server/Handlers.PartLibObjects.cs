@@ -26,12 +26,12 @@ internal static partial class Handlers
     private static void PartLibObjects()
     {
         Entity.On<IPropertyOwner>(nameof(IPropertyOwner.GetProperties), (owner, args) =>
-            PartLibraryObjects.Collection(PartLibraryObjects.Select(owner, args.OfType<PropertyCollectionOptions>().FirstOrDefault())));
-        Entity.On<IPropertyOwner>("get_" + nameof(IPropertyOwner.Properties), (owner, _) => PartLibraryObjects.Collection(PartLibrary.Properties(owner)));
+            ApiCollection.Of(PartLibraryObjects.Select(owner, args.OfType<PropertyCollectionOptions>().FirstOrDefault())));
+        Entity.On<IPropertyOwner>("get_" + nameof(IPropertyOwner.Properties), (owner, _) => ApiCollection.Of(PartLibrary.Properties(owner)));
         Entity.On<IProperty>("get_" + nameof(IProperty.ContractPropertySource), (property, _) => property["Qualifier"]);
         Entity.On<IProperty>("get_" + nameof(IProperty.DisplayName), (property, _) => ((IPropertyQualifier)property["Qualifier"]!).DisplayName);
         Entity.On<IConcept>("get_" + nameof(IConcept.AllSuperConcepts), (concept, _) =>
-            PartLibraryObjects.Collection(PartLibrary.SelfAndSupers(((IConcept)(object)concept).SuperConcept)));
+            ApiCollection.Of(PartLibrary.SelfAndSupers(((IConcept)(object)concept).SuperConcept)));
         Entity.On<ILinkable>("get_" + nameof(ILinkable.LinkedElement), (item, _) => item["LinkedElement"] ?? item as IElement);
         Entity.On<ILinkable>(nameof(ILinkable.GetLink), (item, args) =>
             item.Get<IApiReadOnlyCollection<ILink>>(nameof(ILinkable.Links)).FirstOrDefault(l => l.LinkDefinitionEnd == args[0]));
@@ -70,13 +70,6 @@ internal static partial class Handlers
 
 internal static class PartLibraryObjects
 {
-    public static IApiReadOnlyCollection<T> Collection<T>(IEnumerable<T> items) where T : class
-    {
-        var collection = new ApiCollection<T>();
-        foreach (var item in items) collection.Add(item);
-        return collection;
-    }
-
     // The concepts an element gets from its group.
     public static IEnumerable<IConcept> Inherited(Entity owner) => owner is IElement && owner["OwnerGroup"] is IGroup group
         ? Entity.Of(group).Get<IApiReadOnlyCollection<IContract>>(nameof(IPropertyOwner.RealizedContracts)).OfType<IConcept>()
@@ -106,24 +99,12 @@ internal static class PartLibraryObjects
         return new DoublePropertyValueData(definition, DoublePropertyMode.Value, number, number, number, 0, 0, unit);
     }
 
-    // After the part library's values are loaded: concepts are stored in the database, property
-    // sources get their flags, units their entity, links their end and items, elements their
+    // After the part library's values are loaded: concepts are stored in the database, units their entity, links their end and items, elements their
     // applicability value.
     public static void Loaded(StorageData storage)
     {
         var all = StorageObjects.All(storage).ToList();
-        foreach (var concept in StorageObjects.Concepts(storage))
-        {
-            Entity.Of(concept)["StorageType"] ??= ObjectStorageType.Database;
-            if (Entity.Of(concept)["PropertyDefinitions"] is not JsonElement definitions) continue;
-            foreach (var item in definitions.EnumerateArray())
-            {
-                var source = Entity.Of(concept.GetConceptPropertySource(item.GetProperty("Code").GetString()!));
-                foreach (var (flag, name) in new[] { ("Hidden", "IsHidden"), ("Computed", "Computed") })
-                    if (item.TryGetProperty(flag, out var on)) source[name] = on.GetBoolean();
-                if (item.TryGetProperty("DisplayName", out var displayName)) source["DisplayName"] = displayName.GetString();
-            }
-        }
+        foreach (var concept in StorageObjects.Concepts(storage)) Entity.Of(concept)["StorageType"] ??= ObjectStorageType.Database;
         foreach (var entity in all.OfType<IMeasureEntity>())
             foreach (var unit in entity.Units) Entity.Of(unit)["MeasureEntity"] = entity;
         foreach (var owner in all.OfType<IElement>())
