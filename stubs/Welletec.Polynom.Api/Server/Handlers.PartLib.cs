@@ -9,16 +9,6 @@ using System.Text.RegularExpressions;
 
 namespace Welletec.Polynom.Api.Server;
 
-internal sealed class BooleanPropertyValueData(IPropertyDefinition definition, bool value) : IBooleanPropertyValueData
-{
-    public IPropertyDefinition Definition { get; } = definition;
-    public bool Value { get; } = value;
-    public bool IsNull => false;
-    public PropertyType Type => PropertyType.Boolean;
-
-    public bool SameAs(IPropertyValueData other) => other is IBooleanPropertyValueData b && b.Value == Value;
-}
-
 internal static partial class Handlers
 {
     private static void PartLib()

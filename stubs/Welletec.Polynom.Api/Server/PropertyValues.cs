@@ -34,6 +34,16 @@ internal sealed class StringPropertyValueData(IPropertyDefinition definition, st
     public bool SameAs(IPropertyValueData other) => other is IStringPropertyValueData s && s.Value == Value;
 }
 
+internal sealed class BooleanPropertyValueData(IPropertyDefinition definition, bool value) : IBooleanPropertyValueData
+{
+    public IPropertyDefinition Definition { get; } = definition;
+    public bool Value { get; } = value;
+    public bool IsNull => false;
+    public PropertyType Type => PropertyType.Boolean;
+
+    public bool SameAs(IPropertyValueData other) => other is IBooleanPropertyValueData b && b.Value == Value;
+}
+
 internal static class ValueStore
 {
     private static readonly Dictionary<PropertyType, Type> ValueTypes = new()

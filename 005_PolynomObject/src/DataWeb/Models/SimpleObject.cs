@@ -232,7 +232,7 @@ public class SimpleObject : ISimpleObject
         return xe.ToString();
     }
 
-    private static String Escape(String s)
+    internal static String Escape(String s)
         => JsonEncodedText.Encode(s, JavaScriptEncoder.UnsafeRelaxedJsonEscaping).ToString();
 
     private void Parse(Byte[] data)

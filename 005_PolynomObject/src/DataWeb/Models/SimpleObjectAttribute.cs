@@ -198,8 +198,8 @@ public class SimpleObjectAttribute : ISimpleObjectAttribute
         sb.AppendLine("{");
         // The name is written unescaped. The name pattern admits no quote or backslash characters.
         sb.AppendFormat("\"{0}\":\"{1}\",{2}", STORAGE_ROOT_NAME, _Name, Environment.NewLine);
-        // In the value, backslashes, double quotes, CR, LF and tabs are escaped, so a"b is written as a\"b.
-        sb.AppendFormat("\"{0}\":\"{1}\"{2}", STORAGE_ROOT_VALUE, _Value?.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t") ?? String.Empty, Environment.NewLine);
+        // The value is escaped as JSON text, so a"b is written as a\"b.
+        sb.AppendFormat("\"{0}\":\"{1}\"{2}", STORAGE_ROOT_VALUE, _Value is null ? String.Empty : SimpleObject.Escape(_Value), Environment.NewLine);
         sb.Append("}");
 
         return sb.ToString();
