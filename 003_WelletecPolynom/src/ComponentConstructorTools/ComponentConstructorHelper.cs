@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Welletec.Polynom.Api;
 using Welletec.Polynom.IntegratorWeb.Helpers;
+using Welletec.Polynom.IntegratorWeb.Modules.PartLib;
 
 namespace Welletec.Polynom.ComponentConstructorTools
 {
@@ -88,20 +89,12 @@ namespace Welletec.Polynom.ComponentConstructorTools
         }
 
         /// <summary>
-        /// The element at the location: the element itself, the first element of a viewpoint, or
-        /// the element a multi-cataloged item links to; null when nothing is found.
+        /// The element at the location (see PartlibIntegrator.GetIElementByLocation); null when
+        /// nothing is found.
         /// </summary>
         private static IElement FindComponent(ISession session, string location)
         {
-            if (string.IsNullOrEmpty(location))
-            {
-                return null;
-            }
-
-            var found = session.Objects.Locate(location, LocateOptions.Try);
-            return found as IElement
-                ?? (found as IViewpoint)?.Elements.FirstOrDefault()
-                ?? (found as IMultiCatalogedItem)?.LinkedElement;
+            return string.IsNullOrEmpty(location) ? null : PartlibIntegrator.GetIElementByLocation(location, session, LocateOptions.Try);
         }
     }
 }

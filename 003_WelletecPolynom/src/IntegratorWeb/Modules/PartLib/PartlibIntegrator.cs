@@ -1390,7 +1390,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         /// A viewpoint yields its first element, which may be null. A multi-cataloged item yields
         /// its linked element. Anything else yields null.
         /// </summary>
-        private static IElement GetIElementByLocation(string location, ISession session, LocateOptions options = LocateOptions.None)
+        internal static IElement GetIElementByLocation(string location, ISession session, LocateOptions options = LocateOptions.None)
         {
             Log.Logger.Current.Info($"GetIElementByLocation option {options}");
             Log.Logger.Current.Info("location: " + location);
