@@ -116,12 +116,6 @@ public static unsafe class Native
         return ((delegate* unmanaged<Msg*, nint, uint, uint, uint, int>)_peekMessage)(&message, 0, 0, 0, 1) != 0 ? message : null;
     }
 
-    // An object's XML, one line per object: its class and attributes, locations shortened to
-    // cls:id; the root also shows its id.
-    public static string Outline(string? xml) => xml == null ? "none" : string.Join("\n", XElement.Parse(xml).DescendantsAndSelf("object").Select(o =>
-        new string(' ', 2 * o.Ancestors("object").Count()) + o.Attribute("class")!.Value + (o.Parent == null ? $" [{Short(o.Attribute("id")!.Value)}]" : "") + " " +
-        string.Join(", ", o.Element("attributes")!.Elements().Select(a => $"{a.Attribute("name")!.Value}={Short(a.Value)}"))));
-
     // An object's XML in one line: its name and id, then what it holds: data values, the selected
     // viewpoint, the viewpoints listed and the designation rows ("more" when more rows follow).
     public static string Summary(string? xml)
@@ -139,7 +133,7 @@ public static unsafe class Native
         return $"{Attr(root, "DisplayName")} [{Short(root.Attribute("id")!.Value)}]: {string.Join(", ", parts)}";
     }
 
-    private static string Short(string text) => Regex.Replace(text, @"<location [^>]*cls=""([^""]*)"" id=""([^""]*)""></location>", "$1:$2");
+    public static string Short(string text) => Regex.Replace(text, @"<location [^>]*cls=""([^""]*)"" id=""([^""]*)""></location>", "$1:$2");
 
     public static Storages Storages(nint payload)
     {

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using PartlibHost;
 using Welletec.Polynom.IntegratorWeb.Helpers;
 using Welletec.Polynom.IntegratorWeb.Modules.PartLib;
@@ -88,7 +89,7 @@ public unsafe class PartlibTests
         Assert.Equal($"Nut M8 [{M8}]: 23 data values", Native.Summary(Sample.Pick(Sample.M8, Sample.M8In2D, "").Value));
         var xml = Sample.Pick(Sample.M8, Sample.M8In2D, "2D").Value;
         Assert.Equal($"Nut M8 [{M8}]: 23 data values, viewpoint Nut M8 2D, 1 listed, designations [{M8}, {M10}, {M12}]", Native.Summary(xml));
-        Assert.Contains("DesignationProp Name=Mass, Code=@PartLibPart.@MACC, Value=0.0103, Type=Other", Native.Outline(xml));
+        Assert.Contains("DesignationProp Name=Mass, Code=@PartLibPart.@MACC, Value=0.0103, Type=Other", Outline(xml));
         Assert.StartsWith($"Nut M10 [{M10}]: 23 data values, viewpoint Nut M10 3D", Native.Summary(Sample.Pick(Sample.M10, Sample.M10In3D, "3D").Value));
     }
 
@@ -167,4 +168,10 @@ public unsafe class PartlibTests
         FreeStringNE(0);
         FreeResultStructNE(0);
     }
+
+    // An object's XML, one line per object: its class and attributes, locations shortened to
+    // cls:id; the root also shows its id.
+    private static string Outline(string xml) => xml == null ? "none" : string.Join("\n", XElement.Parse(xml).DescendantsAndSelf("object").Select(o =>
+        new string(' ', 2 * o.Ancestors("object").Count()) + o.Attribute("class")!.Value + (o.Parent == null ? $" [{Native.Short(o.Attribute("id")!.Value)}]" : "") + " " +
+        string.Join(", ", o.Element("attributes")!.Elements().Select(a => $"{a.Attribute("name")!.Value}={Native.Short(a.Value)}"))));
 }
