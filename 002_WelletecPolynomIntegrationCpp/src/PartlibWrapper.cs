@@ -67,8 +67,8 @@ public static class PartlibWrapper
             var docTypeStr = MarshalUtils.PtrToString(docType) ?? "";
             var createObjectBool = MarshalUtils.ByteToBool(createObject);
             var silentBool = MarshalUtils.ByteToBool(silent);
-            // A set createObject forces creation; otherwise the integrator is told to show its
-            // dialog. The object type requested here is always New.
+            // A set createObject asks for a single object and tries creation when none is found, as the
+            // storage's auto-create setting allows; otherwise none is tried. The full object is always requested.
             var state = createObjectBool ? PartlibIntegrator.CreateObjectState.Single : PartlibIntegrator.CreateObjectState.ManyBeforeAsk;
             // Only this path converts the document type through Utils.GetDocType; the other
             // lookups pass the raw string on.
