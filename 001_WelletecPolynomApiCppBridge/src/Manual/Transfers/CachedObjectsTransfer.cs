@@ -28,7 +28,7 @@ public static class CachedObjectsTransfer
             _objectIdsByClassIds.TryAdd(cid, 0); 
             // Returns the value before the increment. The first call for a class gives 0 and the
             // next gives 1.
-            return _objectIdsByClassIds[cid]++;
+            return _objectIdsByClassIds.AddOrUpdate(cid, 1, (_, value) => value + 1) - 1;
         }
     }
 
@@ -47,12 +47,16 @@ public static class CachedObjectsTransfer
     /// </summary>
     private static readonly Dictionary<object, Identifier> ExtraIdentifiers = new();
     private static readonly Dictionary<int, ExtraIdentifiableCounter> ExtraIdentifiableClassesCounters = new();
+    private static readonly object ExtraIdentifiersLock = new();
     private static readonly ConcurrentDictionary<Identifier, ISession> SessionCache = new();
     private static readonly ConcurrentDictionary<Identifier, object> ObjectsCache = new();
 
     public static void RemoveExtraIdentifier(object objectToRemove)
     {
-        ExtraIdentifiers.Remove(objectToRemove);
+        lock (ExtraIdentifiersLock)
+        {
+            ExtraIdentifiers.Remove(objectToRemove);
+        }
     }
 
     #region TryAddToCache
@@ -60,32 +64,35 @@ public static class CachedObjectsTransfer
     {
         try
         {
-            // A null object throws ArgumentNullException here, because Dictionary keys cannot be
-            // null.
-            if (ExtraIdentifiers.TryGetValue(extraClassObject, out var lowLevelIdentifier))
+            lock (ExtraIdentifiersLock)
             {
+                // A null object throws ArgumentNullException here, because Dictionary keys cannot be
+                // null.
+                if (ExtraIdentifiers.TryGetValue(extraClassObject, out var lowLevelIdentifier))
+                {
+                    return lowLevelIdentifier;
+                }
+
+                // Objects cached without a session share one counter set under int.MinValue, which
+                // also becomes their SessionOid.
+                var sessionOid = session != null ? session.ObjectId : int.MinValue;
+                if (!ExtraIdentifiableClassesCounters.TryGetValue(sessionOid, out var extraIdentifiableCounter))
+                {
+                    extraIdentifiableCounter = new ExtraIdentifiableCounter();
+                    ExtraIdentifiableClassesCounters[sessionOid] = extraIdentifiableCounter;
+                }
+
+                var oid = extraIdentifiableCounter.GetNewOid(classId);
+                lowLevelIdentifier = new Identifier
+                {
+                    Cid = classId, 
+                    Oid = oid, 
+                    SessionOid = sessionOid
+                };
+
+                ExtraIdentifiers.Add(extraClassObject!, lowLevelIdentifier);
                 return lowLevelIdentifier;
             }
-
-            // Objects cached without a session share one counter set under int.MinValue, which
-            // also becomes their SessionOid.
-            var sessionOid = session != null ? session.ObjectId : int.MinValue;
-            if (!ExtraIdentifiableClassesCounters.TryGetValue(sessionOid, out var extraIdentifiableCounter))
-            {
-                extraIdentifiableCounter = new ExtraIdentifiableCounter();
-                ExtraIdentifiableClassesCounters[sessionOid] = extraIdentifiableCounter;
-            }
-
-            var oid = extraIdentifiableCounter.GetNewOid(classId);
-            lowLevelIdentifier = new Identifier
-            {
-                Cid = classId, 
-                Oid = oid, 
-                SessionOid = sessionOid
-            };
-
-            ExtraIdentifiers.Add(extraClassObject!, lowLevelIdentifier);
-            return lowLevelIdentifier;
         }
         catch (Exception exception)
         {
