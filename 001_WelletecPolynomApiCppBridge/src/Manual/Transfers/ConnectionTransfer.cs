@@ -285,8 +285,12 @@ public static class ConnectionTransfer
 		MarshalWrapper.FreeHGlobal(ptr);
 		IntPtrResultTransfer.FreeIntPtrResultStruct(intPtrResult);
 		var resultPtr = intPtrResult.Result;
-		// Unlike the other release methods there is no zero check here, so Result must point to a
+		// A zero Result means only the result struct was allocated; otherwise Result points to a
 		// ClientConnectionInfoStruct.
+		if (resultPtr == IntPtr.Zero)
+		{
+			return;
+		}
 		var connectionStruct = MarshalWrapper.PtrToStructure<ClientConnectionInfoStruct>(resultPtr);
 		MarshalWrapper.FreeHGlobal(resultPtr);
 		StringTransfer.FreeString(connectionStruct.MachineName);
