@@ -20,10 +20,10 @@ public static class DateTimeTransfer
 	{
 		try
 		{
-			// Only Ticks is read, and the result always has Kind Local whatever Kind the struct
-			// holds.
+			// Ticks and Kind are read; Kind is taken as the DateTimeKind number held by the
+			// struct.
 			var dateTimeStruct = MarshalWrapper.PtrToStructure<DateTimeStruct>(value);
-			return new DateTime(dateTimeStruct.Ticks, DateTimeKind.Local);
+			return new DateTime(dateTimeStruct.Ticks, (DateTimeKind)dateTimeStruct.Kind);
 		}
 		catch (Exception e)
 		{
