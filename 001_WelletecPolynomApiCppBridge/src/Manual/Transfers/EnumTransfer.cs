@@ -17,9 +17,9 @@ public static class EnumTransfer
 	{
 		try
 		{
-			// value is an index into Enum.GetValues, which is sorted by underlying value. For { A
-			// = 5, B = 7 }, an index of 1 gives B. An index out of range throws.
-			return Enum.GetValues<T>().GetValue(value) as T? ?? default;
+			// value is the underlying numeric value of the enum member. For { A = 5, B = 7 }, a
+			// value of 7 gives B.
+			return (T)Enum.ToObject(typeof(T), value);
 		}
 		catch (Exception e)
 		{
