@@ -101,7 +101,8 @@ public static class SetOfEnumsTransfer
     }
 
     /// <summary>
-    /// Reads every element as a 4-byte int. The native blocks are only read, never freed here.
+    /// Reads every element as a 4-byte int, or as a 2-byte value for an enum based on ushort. The
+    /// native blocks are only read, never freed here.
     /// </summary>
     public static ISet<T> GetSetOfEnumsBy<T>(IntPtr valuePtr) where T : struct, Enum
     {
@@ -110,7 +111,16 @@ public static class SetOfEnumsTransfer
             var arrayStruct = MarshalWrapper.PtrToStructure<ArrayStruct>(valuePtr);
             var length = arrayStruct.Length;
             var values = new int[length];
-            MarshalWrapper.Copy(arrayStruct.ArrayPtr, values, 0, length);
+            if (Enum.GetUnderlyingType(typeof(T)) == typeof(ushort))
+            {
+                var shortValues = new short[length];
+                System.Runtime.InteropServices.Marshal.Copy(arrayStruct.ArrayPtr, shortValues, 0, length);
+                values = shortValues.Select(v => (int)(ushort)v).ToArray();
+            }
+            else
+            {
+                MarshalWrapper.Copy(arrayStruct.ArrayPtr, values, 0, length);
+            }
             
             return values.Select(EnumTransfer.GetEnumBy<T>).ToHashSet();
         }
