@@ -323,6 +323,11 @@ internal static partial class MarshalUtils
 		}
 
 		// The header is released only after every element has been freed.
+		if (arrayPtr.PtrToStructure<ArrayOfIntPtrsStruct>() is { } header)
+		{
+			Marshal.FreeHGlobal(header.ArrayPtr);
+		}
+
 		Marshal.FreeHGlobal(arrayPtr);
 	}
 
@@ -342,6 +347,11 @@ internal static partial class MarshalUtils
 		foreach (var nint in array)
 		{
 			nint.FreeString();
+		}
+
+		if (arrayPtr.PtrToStructure<ArrayOfIntPtrsStruct>() is { } header)
+		{
+			Marshal.FreeHGlobal(header.ArrayPtr);
 		}
 
 		Marshal.FreeHGlobal(arrayPtr);
