@@ -208,7 +208,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// This is the full path form of the DefaultView property. It is compared as exact text, so
         /// every separator and prefix must match.
         /// </summary>
-        public static string DefaultViewAbsoluteCode = "c:@PartLib::c:@Method:pd@DefaultView";
+        public static string DefaultViewAbsoluteCode = "c:@PartLib::c:@Method::pd:@DefaultView";
         /// <summary>
         /// Код свойства Оси
         /// </summary>
