@@ -866,7 +866,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
             var selectedProps = new Dictionary<string, string>();
             
             // Выводим все значения свойств структуры
-            if (selectedPropsCodesList == null || selectedPropsCodesList.Count < ownerPropsValue.Count)
+            if (selectedPropsCodesList == null || selectedPropsCodesList.Count == 0)
             {
                 foreach (var item in ownerPropsValue)
                 {
