@@ -42,6 +42,8 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             foreach (var p in props)
             {
+                if (p.Value == null)
+                    continue;
                 if (!propsgroup.ContainsKey(p.Value.Definition.Code))
                 {
                     propsgroup.Add(p.Value.Definition.Code, p);
