@@ -227,10 +227,10 @@ public class SimpleObjectAttributeCollection : ProtectedObservableCollection<Sim
         {
             // read counts 4 prefix bytes plus the payload for each record. With two 8-byte
             // records, read reaches 16 and the loop stops at the end of the data. A zero length
-            // prefix also ends the loop. Empty data fails on the first ReadInt32.
+            // prefix also ends the loop. Empty data yields no attributes.
             Int64 read = 0;
 
-            var length = rd.ReadInt32();
+            var length = data.Length > 0 ? rd.ReadInt32() : 0;
             while (length != 0)
             {
                 var attr = new SimpleObjectAttribute(rd.ReadBytes(length), Owner);
