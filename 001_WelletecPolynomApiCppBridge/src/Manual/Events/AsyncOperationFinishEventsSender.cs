@@ -51,7 +51,7 @@ public static class AsyncOperationFinishEventsSender
         if (!SendersBySession.TryGetValue(sessionOid, out var result))
             result = SendersBySession.AddOrUpdate(sessionOid,
                 _ => new AsyncOperationFinishEventsSenderBySession(),
-                (_, session) => session);
+                (_, existingSender) => existingSender);
 
         return result;
     }

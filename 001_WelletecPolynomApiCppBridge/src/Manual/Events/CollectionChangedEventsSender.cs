@@ -47,7 +47,7 @@ public static class CollectionChangedEventsSender
         if (!SendersBySession.TryGetValue(sessionOid, out var result))
             result = SendersBySession.AddOrUpdate(sessionOid,
                 _ => new CollectionChangedEventsSenderBySession(),
-                (_, session) => session);
+                (_, existingSender) => existingSender);
 
         return result;
     }
@@ -71,11 +71,11 @@ public static class CollectionChangedEventsSender
 
                 var senderIdentifier = IdentifierTransfer.GetIdentifier(apiObject.Identifier, sessionOid);
                 var senderPtr = IdentifierTransfer.GetPtrBy(senderIdentifier);
-                var propertyChangedEvent =
+                var collectionChangedEvent =
                     new CollectionChangedEventStruct {Sender = senderPtr};
                 var intPtr = MarshalWrapper.AllocHGlobal(
                     MarshalWrapper.SizeOf<PropertyChangedEventStruct>());
-                MarshalWrapper.StructureToPtr(propertyChangedEvent, intPtr, false);
+                MarshalWrapper.StructureToPtr(collectionChangedEvent, intPtr, false);
                 list.Add(intPtr);
             }
         }

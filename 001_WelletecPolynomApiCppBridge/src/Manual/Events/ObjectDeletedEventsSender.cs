@@ -46,7 +46,7 @@ public static class ObjectDeletedEventsSender
         if (!SendersBySession.TryGetValue(sessionOid, out var result))
             result = SendersBySession.AddOrUpdate(sessionOid,
                 _ => new ObjectDeletedEventsSenderBySession(),
-                (_, session) => session);
+                (_, existingSender) => existingSender);
 
         return result;
     }
@@ -69,10 +69,10 @@ public static class ObjectDeletedEventsSender
                 // The identifier is rebuilt with the session of the queue the event came from.
                 var senderIdentifier = IdentifierTransfer.GetIdentifier(apiObject.Identifier, sessionOid);
                 var senderPtr = IdentifierTransfer.GetPtrBy(senderIdentifier);
-                var propertyChangedEvent = new ObjectDeletedEventStruct {Sender = senderPtr};
+                var objectDeletedEvent = new ObjectDeletedEventStruct {Sender = senderPtr};
                 var intPtr = MarshalWrapper.AllocHGlobal(
                     MarshalWrapper.SizeOf<ObjectDeletedEventStruct>());
-                MarshalWrapper.StructureToPtr(propertyChangedEvent, intPtr, false);
+                MarshalWrapper.StructureToPtr(objectDeletedEvent, intPtr, false);
                 list.Add(intPtr);
             }
         }

@@ -46,7 +46,7 @@ public static class PropertyChangedEventsSender
         if (!SendersBySession.TryGetValue(sessionOid, out var result))
             result = SendersBySession.AddOrUpdate(sessionOid,
                 _ => new PropertyChangedEventsSenderBySession(),
-                (_, session) => session);
+                (_, existingSender) => existingSender);
 
         return result;
     }

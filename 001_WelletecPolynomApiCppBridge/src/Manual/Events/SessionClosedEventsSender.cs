@@ -65,9 +65,9 @@ public static class SessionClosedEventsSender
         var eventPtrs = new List<IntPtr>();
         while (RisenEvents.TryPop(out var @event))
         {
-            if (@event.Item1 is ISession sessionEvent)
+            if (@event.Item1 is ISession closedSession)
             {
-                var apiObjectPtr = IdentifierTransfer.GetPtrBy(IdentifierTransfer.GetIdentifier(sessionEvent.Identifier, sessionEvent.Identifier.ObjectId));
+                var apiObjectPtr = IdentifierTransfer.GetPtrBy(IdentifierTransfer.GetIdentifier(closedSession.Identifier, closedSession.Identifier.ObjectId));
                 var eventStruct = new SessionClosedEventStruct
                 {
                     Sender = apiObjectPtr

@@ -63,9 +63,9 @@ public static class SessionFaultedEventsSender
         var eventPtrs = new List<IntPtr>();
         while (RisenEvents.TryPop(out var @event))
         {
-            if (@event.Item1 is ISession sessionEvent)
+            if (@event.Item1 is ISession faultedSession)
             {
-                var apiObjectPtr = IdentifierTransfer.GetPtrBy(IdentifierTransfer.GetIdentifier(sessionEvent.Identifier, sessionEvent.Identifier.ObjectId));
+                var apiObjectPtr = IdentifierTransfer.GetPtrBy(IdentifierTransfer.GetIdentifier(faultedSession.Identifier, faultedSession.Identifier.ObjectId));
                 var eventStruct = new SessionFaultedEventStruct
                 {
                     Sender = apiObjectPtr

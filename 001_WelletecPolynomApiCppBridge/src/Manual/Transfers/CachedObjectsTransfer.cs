@@ -163,12 +163,12 @@ public static class CachedObjectsTransfer
             }
             else
             {
-                if (ObjectsCache.TryGetValue(identifier, out var objectToCache))
+                if (ObjectsCache.TryGetValue(identifier, out var cachedObject))
                 {
                     // The object-to-identifier mapping is dropped too, so caching the same object
                     // later gives it a fresh identifier.
-                    RemoveExtraIdentifier(objectToCache);
-                    UnsubscribeCachedObjectWhileReleasing(identifier, objectToCache);
+                    RemoveExtraIdentifier(cachedObject);
+                    UnsubscribeCachedObjectWhileReleasing(identifier, cachedObject);
                     ObjectsCache.TryRemove(identifier, out _);
                 }
             }
@@ -180,26 +180,26 @@ public static class CachedObjectsTransfer
         }
     }
 
-    private static void UnsubscribeCachedObjectWhileReleasing(Identifier identifier, object objectToCache)
+    private static void UnsubscribeCachedObjectWhileReleasing(Identifier identifier, object cachedObject)
     {
-        if (objectToCache is IApiObject)
+        if (cachedObject is IApiObject)
         {
             PropertyChangedEventsSender.UnsubscribePropertyChangedInner(identifier);
             ObjectDeletedEventsSender.UnsubscribeObjectDeletedInner(identifier);
         }
 
-        if (objectToCache is ISession)
+        if (cachedObject is ISession)
         {
             SessionClosedEventsSender.UnsubscribeSessionClosedInner(identifier);
             SessionFaultedEventsSender.UnsubscribeSessionFaultedInner(identifier);
         }
 
-        if (objectToCache is IApiReadOnlyCollection<IApiObject>)
+        if (cachedObject is IApiReadOnlyCollection<IApiObject>)
         {
             CollectionChangedEventsSender.UnsubscribeCollectionChangedInner(identifier);
         }
 
-        if (objectToCache is IAsyncOperation)
+        if (cachedObject is IAsyncOperation)
         {
             AsyncOperationFinishEventsSender.UnsubscribeAsyncOperationFinishInner(identifier);
         }
@@ -358,13 +358,13 @@ public static class CachedObjectsTransfer
         var mapElementPointers = new List<IntPtr>();
         foreach (var pair in pairs)
         {
-            var tmpIntPtrPairStruct = new IntPtrPairStruct
+            var mapElement = new IntPtrPairStruct
             {
                 First = StringTransfer.GetPtrBy(pair.Key), 
                 Second = pair.Value
             };
-            var elementPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(tmpIntPtrPairStruct));
-            MarshalWrapper.StructureToPtr(tmpIntPtrPairStruct, elementPtr, false);
+            var elementPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(mapElement));
+            MarshalWrapper.StructureToPtr(mapElement, elementPtr, false);
             mapElementPointers.Add(elementPtr);
         }
 
@@ -378,8 +378,8 @@ public static class CachedObjectsTransfer
         // Frees inner blocks before the blocks that hold them: pair strings and elements first,
         // then the array and the result blocks. Each pointer is read before its holder is freed.
         var arrayOfPtrStruct = MarshalWrapper.PtrToStructure<ArrayStruct>(intPtrResult.Result);
-        var arrayPtr = IntPtrArrayTransfer.GetIntPtrArrayByArrayStruct(arrayOfPtrStruct);
-        foreach (var elementPtr in arrayPtr)
+        var elementPtrs = IntPtrArrayTransfer.GetIntPtrArrayByArrayStruct(arrayOfPtrStruct);
+        foreach (var elementPtr in elementPtrs)
         {
             StringTransfer.FreeString(MarshalWrapper.PtrToStructure<IntPtrPairStruct>(elementPtr).First);
             MarshalWrapper.FreeHGlobal(elementPtr);

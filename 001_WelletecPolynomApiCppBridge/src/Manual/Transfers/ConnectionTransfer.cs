@@ -28,7 +28,7 @@ public static class ConnectionTransfer
 			var idPtr = GuidTransfer.GetPtrBy(connectionDto.Id);
 			var portPtr = StringTransfer.GetPtrBy(connectionDto.Port);
 			// The timeout is stored by value and needs no release.
-			var serviceConnectionStruct = new ConnectionStruct
+			var connectionStruct = new ConnectionStruct
 										   {
 											   ConnectionTimeout = connectionDto.ConnectionTimeout,
 											   Address = addressPtr,
@@ -37,9 +37,9 @@ public static class ConnectionTransfer
 											   Id = idPtr,
 											   Port = portPtr,
 										   };
-			var serviceConnectionStructPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(serviceConnectionStruct));
-			MarshalWrapper.StructureToPtr(serviceConnectionStruct, serviceConnectionStructPtr, false);
-			return serviceConnectionStructPtr;
+			var connectionStructPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(connectionStruct));
+			MarshalWrapper.StructureToPtr(connectionStruct, connectionStructPtr, false);
+			return connectionStructPtr;
 		}
 		catch (Exception e)
 		{
@@ -59,11 +59,11 @@ public static class ConnectionTransfer
 		{
 			// Only name, address, port and timeout reach the Connection; DisplayName and Id in the
 			// struct are not read.
-			var connectionStructPtr = MarshalWrapper.PtrToStructure<ConnectionStruct>(connectionPtr);
-			return new Connection(StringTransfer.GetStringByPtr(connectionStructPtr.Name),
-								  StringTransfer.GetStringByPtr(connectionStructPtr.Address),
-								  StringTransfer.GetStringByPtr(connectionStructPtr.Port),
-								  connectionStructPtr.ConnectionTimeout);
+			var connectionStruct = MarshalWrapper.PtrToStructure<ConnectionStruct>(connectionPtr);
+			return new Connection(StringTransfer.GetStringByPtr(connectionStruct.Name),
+								  StringTransfer.GetStringByPtr(connectionStruct.Address),
+								  StringTransfer.GetStringByPtr(connectionStruct.Port),
+								  connectionStruct.ConnectionTimeout);
 		}
 		catch (Exception e)
 		{
@@ -123,7 +123,7 @@ public static class ConnectionTransfer
 			var displayNamePtr = StringTransfer.GetPtrBy(connection.DisplayName);
 			var namePtr = StringTransfer.GetPtrBy(connection.Name);
 			var portPtr = StringTransfer.GetPtrBy(connection.Port);
-			var serviceConnectionStruct = new ConnectionStruct
+			var connectionStruct = new ConnectionStruct
 										   {
 											   Address = addressPtr,
 											   ConnectionTimeout = connectionTimeout,
@@ -131,9 +131,9 @@ public static class ConnectionTransfer
 											   Name = namePtr,
 											   Port = portPtr,
 										   };
-			var serviceConnectionStructPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(serviceConnectionStruct));
-			MarshalWrapper.StructureToPtr(serviceConnectionStruct, serviceConnectionStructPtr, false);
-			return serviceConnectionStructPtr;
+			var connectionStructPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf(connectionStruct));
+			MarshalWrapper.StructureToPtr(connectionStruct, connectionStructPtr, false);
+			return connectionStructPtr;
 		}
 		catch (Exception e)
 		{
@@ -231,11 +231,11 @@ public static class ConnectionTransfer
 		try
 		{
 			// Nothing is freed here; the caller keeps ownership of the struct and its strings.
-			var connectionStruct = MarshalWrapper.PtrToStructure<ClientConnectionInfoStruct>(ptr);
-			var processId = connectionStruct.ProcessId;
-			var userName = StringTransfer.GetStringByPtr(connectionStruct.UserName);
-			var processName = StringTransfer.GetStringByPtr(connectionStruct.ProcessName);
-			var machineName = StringTransfer.GetStringByPtr(connectionStruct.MachineName);
+			var clientConnectionInfoStruct = MarshalWrapper.PtrToStructure<ClientConnectionInfoStruct>(ptr);
+			var processId = clientConnectionInfoStruct.ProcessId;
+			var userName = StringTransfer.GetStringByPtr(clientConnectionInfoStruct.UserName);
+			var processName = StringTransfer.GetStringByPtr(clientConnectionInfoStruct.ProcessName);
+			var machineName = StringTransfer.GetStringByPtr(clientConnectionInfoStruct.MachineName);
 			return new ClientConnectionInfo
 					{
 						ProcessId = processId,
@@ -291,11 +291,11 @@ public static class ConnectionTransfer
 		{
 			return;
 		}
-		var connectionStruct = MarshalWrapper.PtrToStructure<ClientConnectionInfoStruct>(resultPtr);
+		var clientConnectionInfoStruct = MarshalWrapper.PtrToStructure<ClientConnectionInfoStruct>(resultPtr);
 		MarshalWrapper.FreeHGlobal(resultPtr);
-		StringTransfer.FreeString(connectionStruct.MachineName);
-		StringTransfer.FreeString(connectionStruct.ProcessName);
-		StringTransfer.FreeString(connectionStruct.UserName);
+		StringTransfer.FreeString(clientConnectionInfoStruct.MachineName);
+		StringTransfer.FreeString(clientConnectionInfoStruct.ProcessName);
+		StringTransfer.FreeString(clientConnectionInfoStruct.UserName);
 	}
 
 	/// <summary>

@@ -59,12 +59,12 @@ public static class PackOfPropertyValuesTransfer
     /// </summary>
     public static void FreePackOfPropertyValuesResult(IntPtr ptr)
     {
-        var ringPtr = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptr);
+        var intPtrResult = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptr);
         MarshalWrapper.FreeHGlobal(ptr);
 
-        ResultTransfers.IntPtrResultTransfer.FreeIntPtrResultStruct(ringPtr);
+        ResultTransfers.IntPtrResultTransfer.FreeIntPtrResultStruct(intPtrResult);
 
-        var packOfPropertyValuesPtr = ringPtr.Result;
+        var packOfPropertyValuesPtr = intPtrResult.Result;
 
         if (packOfPropertyValuesPtr == IntPtr.Zero)
         {

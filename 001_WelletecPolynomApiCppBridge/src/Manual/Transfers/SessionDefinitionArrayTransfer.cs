@@ -10,15 +10,15 @@ public static class SessionDefinitionArrayTransfer
     {
         try
         {
-            var ptrAsnes = new List<IntPtr>();
+            var sessionDefinitionPtrs = new List<IntPtr>();
             
             foreach (var sessionDefinition in sessionDefinitions)
             {
                 var ptr = SessionDefinitionTransfer.GetPtrBy(sessionDefinition);
-                ptrAsnes.Add(ptr);
+                sessionDefinitionPtrs.Add(ptr);
             }
             
-            return IntPtrArrayTransfer.GetPtrBy(ptrAsnes);
+            return IntPtrArrayTransfer.GetPtrBy(sessionDefinitionPtrs);
         }
         catch (Exception e)
         {
@@ -38,10 +38,8 @@ public static class SessionDefinitionArrayTransfer
             return;
         }
 
-        var ptrCopy = ptr;
-
-        var result = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptrCopy);
-        MarshalWrapper.FreeHGlobal(ptrCopy);
+        var result = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptr);
+        MarshalWrapper.FreeHGlobal(ptr);
 
         ResultTransfers.IntPtrResultTransfer.FreeIntPtrResultStruct(result);
 

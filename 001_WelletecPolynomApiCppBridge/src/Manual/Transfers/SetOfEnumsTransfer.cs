@@ -16,14 +16,12 @@ public static class SetOfEnumsTransfer
         {
             var underlyingEnumType = Enum.GetUnderlyingType(typeof(T));
 
-            var result = underlyingEnumType.Name switch
+            return underlyingEnumType.Name switch
             {
                 nameof(Int32) => GetPtrBySetOfEnumsOfInt(value),
                 nameof(UInt16) => GetPtrBySetOfEnumsOfUShort(value),
                 _ => throw new ArgumentOutOfRangeException()
             };
-
-            return result;
         }
         catch (Exception e)
         {
@@ -39,18 +37,18 @@ public static class SetOfEnumsTransfer
             // Two members that share one value make GetName return the same name twice, and Add
             // then throws.
             var enumsDictionary = new Dictionary<string, int>();
-            var enumTypes = Enum.GetValues(typeof(T));
+            var enumValues = Enum.GetValues(typeof(T));
 
-            foreach (int enumType in enumTypes)
+            foreach (int enumValue in enumValues)
             {
-                enumsDictionary.Add(Enum.GetName(typeof(T), enumType), enumType);
+                enumsDictionary.Add(Enum.GetName(typeof(T), enumValue), enumValue);
             }
 
             var size = value.Count;
             var arrayPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf<int>() * size);
             // Values are looked up by ToString. A value that is not a single named member, such as
             // a combination of flags, is not a key and throws.
-            MarshalWrapper.Copy(value.Select(multiplicity => enumsDictionary[multiplicity.ToString()]).ToArray(), 0, arrayPtr, size);
+            MarshalWrapper.Copy(value.Select(member => enumsDictionary[member.ToString()]).ToArray(), 0, arrayPtr, size);
             
             // Length is the element count, not the byte count. For example, 3 members of an int
             // enum give a 12-byte buffer with Length 3.
@@ -73,18 +71,18 @@ public static class SetOfEnumsTransfer
         try
         {
             var enumsDictionary = new Dictionary<string, short>();
-            var enumTypes = Enum.GetValues(typeof(T));
+            var enumValues = Enum.GetValues(typeof(T));
 
-            foreach (ushort enumType in enumTypes)
+            foreach (ushort enumValue in enumValues)
             {
                 // The cast keeps all 16 bits, so 40000 is stored as -25536 with the same bit
                 // pattern. The copy overload takes short values.
-                enumsDictionary.Add(Enum.GetName(typeof(T), enumType), (short)enumType);
+                enumsDictionary.Add(Enum.GetName(typeof(T), enumValue), (short)enumValue);
             }
 
             var size = value.Count;
             var arrayPtr = MarshalWrapper.AllocHGlobal(MarshalWrapper.SizeOf<ushort>() * size);
-            MarshalWrapper.Copy(value.Select(multiplicity => enumsDictionary[multiplicity.ToString()]).ToArray(), 0, arrayPtr, size);
+            MarshalWrapper.Copy(value.Select(member => enumsDictionary[member.ToString()]).ToArray(), 0, arrayPtr, size);
             
             var nativeArrayStruct = new ArrayStruct { ArrayPtr = arrayPtr, Length = size };
 

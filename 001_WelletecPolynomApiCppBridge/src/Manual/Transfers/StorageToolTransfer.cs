@@ -23,11 +23,11 @@ public static class StorageToolTransfer
     /// </summary>
     public static void FreeStorageToolResult(IntPtr ptr)
     {
-        var ringPtr = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptr);
+        var intPtrResult = ResultTransfers.IntPtrResultTransfer.GetIntPtrResultBy(ptr);
         MarshalWrapper.FreeHGlobal(ptr);
 
-        ResultTransfers.IntPtrResultTransfer.FreeIntPtrResultStruct(ringPtr);
+        ResultTransfers.IntPtrResultTransfer.FreeIntPtrResultStruct(intPtrResult);
 
-        IdentifierTransfer.FreeApiObjectIdentifier( ringPtr.Result);
+        IdentifierTransfer.FreeApiObjectIdentifier( intPtrResult.Result);
     }
 }

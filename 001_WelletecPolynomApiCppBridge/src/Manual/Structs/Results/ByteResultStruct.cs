@@ -21,12 +21,12 @@ public struct ByteResultStruct : IResultStruct
 
     public static ByteResultStruct Create(byte result)
     {
-        var doubleResult = Create();
-        doubleResult.Result = result;
+        var byteResult = Create();
+        byteResult.Result = result;
 
         // FillResult receives a boxed copy. Only the cast-back return value holds the pointers it
         // sets.
-        return (ByteResultStruct)ResultsSource.FillResult(doubleResult, null);
+        return (ByteResultStruct)ResultsSource.FillResult(byteResult, null);
     }
 
     public static ByteResultStruct Create(Exception exception) => (ByteResultStruct)ResultsSource.FillResult(Create(), exception);

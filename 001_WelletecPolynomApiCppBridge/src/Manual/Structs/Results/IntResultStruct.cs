@@ -21,12 +21,12 @@ public struct IntResultStruct : IResultStruct
 
     public static IntResultStruct Create(int result)
     {
-        var doubleResult = Create();
-        doubleResult.Result = result;
+        var intResult = Create();
+        intResult.Result = result;
 
         // FillResult receives a boxed copy. Keep the returned value, because the local variable
         // does not see what FillResult sets.
-        return (IntResultStruct)ResultsSource.FillResult(doubleResult, null);
+        return (IntResultStruct)ResultsSource.FillResult(intResult, null);
     }
 
     public static IntResultStruct Create(Exception exception) => (IntResultStruct)ResultsSource.FillResult(Create(), exception);

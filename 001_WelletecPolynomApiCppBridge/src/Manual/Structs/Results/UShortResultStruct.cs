@@ -21,12 +21,12 @@ public struct UShortResultStruct : IResultStruct
 
     public static UShortResultStruct Create(ushort result)
     {
-        var shortResultStruct = Create();
-        shortResultStruct.Result = result;
+        var uShortResult = Create();
+        uShortResult.Result = result;
 
         // FillResult works on a boxed copy. Use the cast-back return value, which holds whatever
         // FillResult set.
-        return (UShortResultStruct)ResultsSource.FillResult(shortResultStruct, null);
+        return (UShortResultStruct)ResultsSource.FillResult(uShortResult, null);
     }
 
     public static UShortResultStruct Create(Exception exception) =>
