@@ -19,22 +19,15 @@ public static class ResultsSource
     {
         if (exception != null)
         {
-            var exceptionPtr = ExceptionsTransfer.GetExceptionPtrBy(exception);
-            resultStruct.Exception = exceptionPtr;
+            resultStruct.Exception = ExceptionsTransfer.GetExceptionPtrBy(exception);
         }
 
-        var propertyChanged = PropertyChangedEventsSender.GetEventPtrs();
-        resultStruct.PropertyChangedEvents = propertyChanged;
-        var collectionChanged = CollectionChangedEventsSender.GetEventPtrs();
-        resultStruct.CollectionChangedEvents = collectionChanged;
-        var objectDeleted = ObjectDeletedEventsSender.GetEventPtrs();
-        resultStruct.ObjectDeletedEvents = objectDeleted;
-        var sessionClose = SessionClosedEventsSender.GetEventPtrs();
-        resultStruct.SessionClosedEvents = sessionClose;
-        var sessionFaulted = SessionFaultedEventsSender.GetEventPtrs();
-        resultStruct.SessionFaultedEvents = sessionFaulted;
-        var asyncOperationFinished = AsyncOperationFinishEventsSender.GetEventPtrs();
-        resultStruct.AsyncOperationFinishedEvents = asyncOperationFinished;
+        resultStruct.PropertyChangedEvents = PropertyChangedEventsSender.GetEventPtrs();
+        resultStruct.CollectionChangedEvents = CollectionChangedEventsSender.GetEventPtrs();
+        resultStruct.ObjectDeletedEvents = ObjectDeletedEventsSender.GetEventPtrs();
+        resultStruct.SessionClosedEvents = SessionClosedEventsSender.GetEventPtrs();
+        resultStruct.SessionFaultedEvents = SessionFaultedEventsSender.GetEventPtrs();
+        resultStruct.AsyncOperationFinishedEvents = AsyncOperationFinishEventsSender.GetEventPtrs();
 
         return resultStruct;
     }

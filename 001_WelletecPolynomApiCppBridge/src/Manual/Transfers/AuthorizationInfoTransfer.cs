@@ -26,8 +26,7 @@ public static class AuthorizationInfoTransfer
             var userName = StringTransfer.GetStringByPtr(authorizationInfoStruct.UserName);
             var password = StringTransfer.GetStringByPtr(authorizationInfoStruct.Password);
             var integratedSecurity = authorizationInfoStruct.IntegratedSecurity;
-            var result = AuthorizationInfo.Create(userName, password, integratedSecurity);
-            return result;
+            return AuthorizationInfo.Create(userName, password, integratedSecurity);
         }
         catch (Exception exception)
         {

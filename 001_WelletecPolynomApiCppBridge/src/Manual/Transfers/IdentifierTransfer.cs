@@ -56,13 +56,12 @@ public static class IdentifierTransfer
 		{
 			// Cid is the numeric value of the object type enum. SessionOid comes from the session,
 			// not from ApiObjectIdentifier.
-			var identifierStruct = new Identifier
+			return new Identifier
 									{
 										Cid = (int)apiIdentifier.ObjectType,
 										Oid = apiIdentifier.ObjectId,
 										SessionOid = sessionId,
 									};
-			return identifierStruct;
 		}
 		catch (Exception e)
 		{

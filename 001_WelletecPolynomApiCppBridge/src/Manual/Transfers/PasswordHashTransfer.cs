@@ -24,9 +24,7 @@ public static class PasswordHashTransfer
             var hashAlgorithmType = EnumTransfer.GetEnumBy<PasswordHashAlgorithmType>(passwordHashStruct.HashAlgorithmTypeCode);
             var iterationsCount = passwordHashStruct.IterationsCount;
 
-            var hashResult = new PasswordHash(salt, hashAlgorithmType, iterationsCount) { Hash = hash };
-            
-            return hashResult;
+            return new PasswordHash(salt, hashAlgorithmType, iterationsCount) { Hash = hash };
         
         }
         catch (Exception e)

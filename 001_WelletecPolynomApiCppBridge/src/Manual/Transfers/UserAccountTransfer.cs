@@ -21,7 +21,7 @@ public static class UserAccountTransfer
             var passwordHash = PasswordHashTransfer.GetPasswordHashBy(userAccountStruct.PasswordHash).GetValueOrDefault();
             var password = StringTransfer.GetStringByPtr(userAccountStruct.Password);
 
-            var userAccountResult = new UserAccount
+            return new UserAccount
             {
                 IntegratedSecurity = integratedSecurity, 
                 UserName = userName, 
@@ -30,8 +30,6 @@ public static class UserAccountTransfer
                 PasswordHash = passwordHash,
                 Password = password
             };
-
-            return userAccountResult;
         }
         catch (Exception e)
         {

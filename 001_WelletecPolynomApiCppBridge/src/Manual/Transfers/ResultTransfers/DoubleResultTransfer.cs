@@ -27,8 +27,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static DoubleResultStruct GetDoubleResultStructBy(IntPtr ptr)
         {
-            var doubleResult = MarshalWrapper.PtrToStructure<DoubleResultStruct>(ptr);
-            return doubleResult;
+            return MarshalWrapper.PtrToStructure<DoubleResultStruct>(ptr);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
         /// </summary>
         public static IntPtrResultStruct GetIntPtrResultBy(IntPtr resultPtr)
         {
-            var intPtrResult = MarshalWrapper.PtrToStructure<IntPtrResultStruct>(resultPtr);
-            return intPtrResult;
+            return MarshalWrapper.PtrToStructure<IntPtrResultStruct>(resultPtr);
         }
 
         public static void FreeIntPtrResultStructForException(IntPtr ptr) => FreeIntPtrResult(ptr);

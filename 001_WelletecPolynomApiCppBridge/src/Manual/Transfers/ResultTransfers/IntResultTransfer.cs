@@ -25,8 +25,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static IntResultStruct GetIntResultStructBy(IntPtr ptr)
         {
-            var intResult = MarshalWrapper.PtrToStructure<IntResultStruct>(ptr);
-            return intResult;
+            return MarshalWrapper.PtrToStructure<IntResultStruct>(ptr);
         }
 
         /// <summary>

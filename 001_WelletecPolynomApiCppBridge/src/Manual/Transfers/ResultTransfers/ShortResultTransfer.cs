@@ -24,8 +24,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static ShortResultStruct GetShortResultStructBy(IntPtr ptr)
         {
-            var shortResult = MarshalWrapper.PtrToStructure<ShortResultStruct>(ptr);
-            return shortResult;
+            return MarshalWrapper.PtrToStructure<ShortResultStruct>(ptr);
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static ULongResultStruct GetULongResultStructBy(IntPtr ptr)
         {
-            var uLongResult = MarshalWrapper.PtrToStructure<ULongResultStruct>(ptr);
-            return uLongResult;
+            return MarshalWrapper.PtrToStructure<ULongResultStruct>(ptr);
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static UShortResultStruct GetUShortResultStructBy(IntPtr ptr)
         {
-            var uShortResult = MarshalWrapper.PtrToStructure<UShortResultStruct>(ptr);
-            return uShortResult;
+            return MarshalWrapper.PtrToStructure<UShortResultStruct>(ptr);
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Transfers.ResultTransfers
 
         private static VoidResultStruct GetVoidResultStructBy(IntPtr ptr)
         {
-            var voidResult = MarshalWrapper.PtrToStructure<VoidResultStruct>(ptr);
-            return voidResult;
+            return MarshalWrapper.PtrToStructure<VoidResultStruct>(ptr);
         }
 
         public static void FreeVoidResultStructForException(IntPtr ptr)
