@@ -183,37 +183,37 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
             var link = obj.GetLink(matParDefEnd);
             // Only the first linked material is used.
-            var matPardObj = link?.LinkedItems.FirstOrDefault()?.LinkedElement;
+            var material = link?.LinkedItems.FirstOrDefault()?.LinkedElement;
 
-            if (matPardObj == null)
+            if (material == null)
             {
                 Trace.WriteLine("Без материала " + obj.Name);
                 return;
             }
 
-            Objects.Add(new PartLibPropValueImpl(matPardObj.Name, Constants.LinkedMaterialName, Constants.LinkedMaterialName,
+            Objects.Add(new PartLibPropValueImpl(material.Name, Constants.LinkedMaterialName, Constants.LinkedMaterialName,
                                                             objectClass));
 
             // This entry is keyed by the material's own name, has an empty property name, and
             // holds its location as the value.
-            Objects.Add(new PartLibPropValueImpl(value: matPardObj.GetBOSimpleLocation(), name: matPardObj.Name
+            Objects.Add(new PartLibPropValueImpl(value: material.GetBOSimpleLocation(), name: material.Name
                                                                 , "", objectClass));
 
             //Плотность
-            IProperty pro = matPardObj.GetProperty(Constants.densityCode);
+            IProperty densityProp = material.GetProperty(Constants.densityCode);
             // If the material has no density property, the default value is listed instead, under
             // the same fixed code as both name and property name.
-            if (pro != null)
-                Objects.Add(new PartLibPropValueImpl(prop: pro, objectClass, session));
+            if (densityProp != null)
+                Objects.Add(new PartLibPropValueImpl(prop: densityProp, objectClass, session));
             else
                 Objects.Add(new PartLibPropValueImpl(value: Constants.dinsityDefaultVal.ToString(), name: "8efb215c-dfe4-411c-b0ce-0b5018d5f718",
                                    propName: "8efb215c-dfe4-411c-b0ce-0b5018d5f718", objectClass: objectClass));
 
 
-            IProperty pro1 = matPardObj.GetProperty("dc23ea28-abaf-4b27-a38c-d8c922516ee3");
-            IProperty pro2 = matPardObj.GetProperty("dc23ea28-abaf-4b27-a38c-d8c922516ee3.Optics");
-            string color = Utils.GetValue(pro1);
-            string opic = Utils.GetValue(pro2);
+            IProperty colorProp = material.GetProperty("dc23ea28-abaf-4b27-a38c-d8c922516ee3");
+            IProperty opticsProp = material.GetProperty("dc23ea28-abaf-4b27-a38c-d8c922516ee3.Optics");
+            string color = Utils.GetValue(colorProp);
+            string opic = Utils.GetValue(opticsProp);
             // Colour and optics are joined with no separator, so "A" and "B" give "AB". An empty
             // part leaves just the other.
             Objects.Add(new PartLibPropValueImpl(value: color + opic, Constants.Color, Constants.Color, objectClass));

@@ -107,11 +107,11 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 var genericElements = filteredElements.Take(PartlibIntegrator.TakeElementsGroupCount).ToList();
                 var designations = session.Objects.GetPropertyValues(genericElements, propertyQualifiers);
         
-                var iqueryableTemp = session.Objects.ToCollectionFromEnumerable(filteredElements).Take(PartlibIntegrator.TakeElementsGroupCount);
+                var pageElements = session.Objects.ToCollectionFromEnumerable(filteredElements).Take(PartlibIntegrator.TakeElementsGroupCount);
 
 
-                var ownerGroup = iqueryableTemp.Select(t => t.GetDefaultLocation()).ToList();
-                var applicability = iqueryableTemp.Select(t => (int)t.Applicability).ToList().Cast<Applicability>().ToList(); 
+                var locations = pageElements.Select(t => t.GetDefaultLocation()).ToList();
+                var applicability = pageElements.Select(t => (int)t.Applicability).ToList().Cast<Applicability>().ToList(); 
 
                 // Locations and applicability values are walked in step with the fetched rows. A
                 // length mismatch throws so that no value is paired with the wrong element.
@@ -120,29 +120,29 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                     throw new ArgumentOutOfRangeException("PartLibDesignationsImp");
                 }
 
-                var location = ownerGroup.First();
+                var location = locations.First();
                 var appl = applicability.First();
                 var i = 0;
 
-                foreach (var filteredElement in genericElements.Select(filteredElement => designations[filteredElement]))
+                foreach (var rowValues in genericElements.Select(element => designations[element]))
                 {
                     
 
                     #region
                     // A row is skipped when it has no values or its applicability is NotThisPath.
                     // CurrentPosition counts only the rows actually added.
-                    if (filteredElement != null && appl != Applicability.NotThisPath)
+                    if (rowValues != null && appl != Applicability.NotThisPath)
                     {
-                            var test = new PartLibDesignationImpl(filteredElement, location, session, propsCodesList);
-                            Objects.Add(test);
-                            PartLibObjectFullImpl.allDesignationList.Add(test);
+                            var designation = new PartLibDesignationImpl(rowValues, location, session, propsCodesList);
+                            Objects.Add(designation);
+                            PartLibObjectFullImpl.allDesignationList.Add(designation);
                             PartLibObjectFullImpl.CurrentPosition++;
-                            HasDublicateProperyes = HasDublicateProperyes || test.HasDublicateProperyes;
+                            HasDublicateProperyes = HasDublicateProperyes || designation.HasDublicateProperyes;
                     }
                     #endregion
                     // Move to the location and applicability of the next element, whether or not
                     // this one was added.
-                    location = ownerGroup.NextOrDefault(location);
+                    location = locations.NextOrDefault(location);
                     appl = ++i < applicability.Count ? applicability[i] : default;
 
 
@@ -209,11 +209,11 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                     Logger.Current.Info($"Push Xml N{parentFullObject.PLObjectNum}: {PartLibObjectFullImpl.Element.Name}");
                     while (parentFullObject.thereAreMoreDesighations && parentFullObject.CancelCollectDesignations == false)
                     {
-                        PartLibObjectDesignationsNextImpl temp = new PartLibObjectDesignationsNextImpl(location, parentFullObject);
-                        Logger.Current.Info($"Push Xml N{temp.PLObjectNum} Позиция  {PartLibObjectFullImpl.CurrentPosition}");
+                        PartLibObjectDesignationsNextImpl nextPage = new PartLibObjectDesignationsNextImpl(location, parentFullObject);
+                        Logger.Current.Info($"Push Xml N{nextPage.PLObjectNum} Позиция  {PartLibObjectFullImpl.CurrentPosition}");
                         // The page is queued before the message is posted, so the window's handler
                         // finds it when it drains the queue.
-                        parentFullObject.designationsQueue.Enqueue(temp);
+                        parentFullObject.designationsQueue.Enqueue(nextPage);
                         PostMessage(OwnerHandle, PartLibDesignationsImpl.WM_USER_MY, Panel, new IntPtr(PartLibDesignationsImpl.PUMP_DESIGNATIONS));
                     }
 
@@ -238,9 +238,9 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
         /// </summary>
         internal static void ResetDesignations(PartLibObjectFullImpl parentFullObject, IntPtr OwnerHandle, IntPtr Panel)
         {
-            PartLibObjectDesignetionsFirstImpl temp = new PartLibObjectDesignetionsFirstImpl(parentFullObject);
-            Logger.Current.Info($"Push Xml N{temp.PLObjectNum} Позиция  {PartLibObjectFullImpl.CurrentPosition}");
-            parentFullObject.designationsQueue.Enqueue(temp);
+            PartLibObjectDesignetionsFirstImpl firstPage = new PartLibObjectDesignetionsFirstImpl(parentFullObject);
+            Logger.Current.Info($"Push Xml N{firstPage.PLObjectNum} Позиция  {PartLibObjectFullImpl.CurrentPosition}");
+            parentFullObject.designationsQueue.Enqueue(firstPage);
             PostMessage(OwnerHandle, WM_USER_MY, Panel, new IntPtr(PUMP_DESIGNATIONS));
             parentFullObject.thereAreMoreDesighations = true;
             parentFullObject.CancelCollectDesignations = false;
@@ -291,35 +291,35 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             var designations = parentFullObject.Session.Objects.GetPropertyValues(elements, propertyQualifiers);
 
 
-            var iqueryableTemp = parentFullObject.Session.Objects.ToCollectionFromEnumerable(filteredElements).Skip(PartLibObjectFullImpl.CurrentPosition).Take(PartlibIntegrator.TakeElementsGroupCount / 2);
-            var ownerGroup = iqueryableTemp.Select(t => t.GetDefaultLocation()).ToList();
-            var applicability = iqueryableTemp.Select(t => (int)t.Applicability).ToList().Cast<Applicability>().ToList();
+            var pageElements = parentFullObject.Session.Objects.ToCollectionFromEnumerable(filteredElements).Skip(PartLibObjectFullImpl.CurrentPosition).Take(PartlibIntegrator.TakeElementsGroupCount / 2);
+            var locations = pageElements.Select(t => t.GetDefaultLocation()).ToList();
+            var applicability = pageElements.Select(t => (int)t.Applicability).ToList().Cast<Applicability>().ToList();
 
             if (elements.Count != applicability.Count)
             {
                 throw new ArgumentOutOfRangeException("PartLibDesignationsImp nextImpl");
             }
 
-            var location = ownerGroup.First();
+            var location = locations.First();
             var appl = applicability.First();
             var i = 0;
             int counterForCurrent = 0;
 
-            foreach (var filteredElement in elements.Select(filteredElement => designations[filteredElement]))
+            foreach (var rowValues in elements.Select(element => designations[element]))
             {
 
                 #region
-                if (filteredElement != null && appl != Applicability.NotThisPath)
+                if (rowValues != null && appl != Applicability.NotThisPath)
                 {
 
-                    Objects.Add(new PartLibDesignationImpl(filteredElement, location, parentFullObject.Session, propsCodesList));
+                    Objects.Add(new PartLibDesignationImpl(rowValues, location, parentFullObject.Session, propsCodesList));
 
-                    PartLibObjectFullImpl.allDesignationList.Add(new PartLibDesignationImpl(filteredElement, location, parentFullObject.Session, propsCodesList));
+                    PartLibObjectFullImpl.allDesignationList.Add(new PartLibDesignationImpl(rowValues, location, parentFullObject.Session, propsCodesList));
                     PartLibObjectFullImpl.CurrentPosition++;
                     counterForCurrent++;
                 }
                 #endregion
-                location = ownerGroup.NextOrDefault(location);
+                location = locations.NextOrDefault(location);
                 appl = ++i < applicability.Count ? applicability[i] : default;
 
 

@@ -200,45 +200,45 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
         {
             StringBuilder exportAttrsBuld = new StringBuilder();
             // Objects[0] must be the data object that the first two constructors add first.
-            SimpleObject exportAttr1 = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.ProductType);
-            SimpleObject exportAttr2 = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.DocDesignation);
-            SimpleObject exportAttr3 = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.DimensionType);
-            SimpleObject exportAttr4 = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Code"].Value == "@FullOrgName");
+            SimpleObject productTypeAttr = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.ProductType);
+            SimpleObject docDesignationAttr = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.DocDesignation);
+            SimpleObject dimensionTypeAttr = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Name"].Value == Constants.DimensionType);
+            SimpleObject organisationAttr = this.Objects[0].Objects.FirstOrDefault(o => o.Attributes["Code"].Value == "@FullOrgName");
 
             // The four-field form needs all four attributes. Without the organisation attribute,
             // only the first three are written. If any of the first three is missing, none of them
             // are written.
-            if (exportAttr1 != null && exportAttr2 != null && exportAttr3 != null && exportAttr4 != null)
+            if (productTypeAttr != null && docDesignationAttr != null && dimensionTypeAttr != null && organisationAttr != null)
             {
                 // Each attribute is written as name|name|value, with the name repeated in the code
                 // slot. This gives the same three-field layout as the config part, e.g.
                 // "A|A|1|B|B|2|C|C|3".
                 exportAttrsBuld.Append(
-                    exportAttr1.Attributes["Name"].Value + "|" +
-                    exportAttr1.Attributes["Name"].Value + "|" +
-                    exportAttr1.Attributes["Value"].Value + "|" +
-                    exportAttr2.Attributes["Name"].Value + "|" +
-                    exportAttr2.Attributes["Name"].Value + "|" +
-                    exportAttr2.Attributes["Value"].Value + "|" +
-                    exportAttr3.Attributes["Name"].Value + "|" +
-                    exportAttr3.Attributes["Name"].Value + "|" +
-                    exportAttr3.Attributes["Value"].Value + "|" +
-                    exportAttr4.Attributes["Name"].Value + "|" +
-                    exportAttr4.Attributes["Name"].Value + "|" +
-                    exportAttr4.Attributes["Value"].Value);
+                    productTypeAttr.Attributes["Name"].Value + "|" +
+                    productTypeAttr.Attributes["Name"].Value + "|" +
+                    productTypeAttr.Attributes["Value"].Value + "|" +
+                    docDesignationAttr.Attributes["Name"].Value + "|" +
+                    docDesignationAttr.Attributes["Name"].Value + "|" +
+                    docDesignationAttr.Attributes["Value"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Name"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Name"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Value"].Value + "|" +
+                    organisationAttr.Attributes["Name"].Value + "|" +
+                    organisationAttr.Attributes["Name"].Value + "|" +
+                    organisationAttr.Attributes["Value"].Value);
             }
-            else if (exportAttr1 != null && exportAttr2 != null && exportAttr3 != null)
+            else if (productTypeAttr != null && docDesignationAttr != null && dimensionTypeAttr != null)
             {
                 exportAttrsBuld.Append(
-                    exportAttr1.Attributes["Name"].Value + "|" +
-                    exportAttr1.Attributes["Name"].Value + "|" +
-                    exportAttr1.Attributes["Value"].Value + "|" +
-                    exportAttr2.Attributes["Name"].Value + "|" +
-                    exportAttr2.Attributes["Name"].Value + "|" +
-                    exportAttr2.Attributes["Value"].Value + "|" +
-                    exportAttr3.Attributes["Name"].Value + "|" +
-                    exportAttr3.Attributes["Name"].Value + "|" +
-                    exportAttr3.Attributes["Value"].Value);
+                    productTypeAttr.Attributes["Name"].Value + "|" +
+                    productTypeAttr.Attributes["Name"].Value + "|" +
+                    productTypeAttr.Attributes["Value"].Value + "|" +
+                    docDesignationAttr.Attributes["Name"].Value + "|" +
+                    docDesignationAttr.Attributes["Name"].Value + "|" +
+                    docDesignationAttr.Attributes["Value"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Name"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Name"].Value + "|" +
+                    dimensionTypeAttr.Attributes["Value"].Value);
             }
 
             if (!string.IsNullOrEmpty(this.configExportAttrStr))
@@ -357,9 +357,9 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
             var valuedPropSources = this.Session.Objects.GetPropertyValues(viewpoints, propSources);
 
             var viewpointColl = this.Session.Objects.ToCollectionFromEnumerable(viewpoints);
-            var view = viewpointColl.Select(t => t.GetDefaultLocation()).ToList();
+            var viewpointLocations = viewpointColl.Select(t => t.GetDefaultLocation()).ToList();
 
-            string viewStr = string.Empty;
+            string viewpointLocation = string.Empty;
             this.ViewPoints = new List<PartLibViewPointImpl>();
             foreach (var viewpoint in viewpoints)
             {
@@ -368,12 +368,12 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 // one follows the previous string. This relies on both sequences having the same
                 // order. The walk also advances for viewpoints skipped below, which keeps them
                 // aligned. An empty or null result restarts at the first location.
-                viewStr = string.IsNullOrEmpty(viewStr) ? view.First() : view.NextOrDefault(viewStr);
+                viewpointLocation = string.IsNullOrEmpty(viewpointLocation) ? viewpointLocations.First() : viewpointLocations.NextOrDefault(viewpointLocation);
                 // Viewpoints without values are left out of ViewPoints, so SelectViewPoint can
                 // never pick them.
                 if (valuedPropSource != null)
                 {
-                    this.ViewPoints.Add(new PartLibViewPointWithoutPropsImpl(viewpoint, valuedPropSource, viewStr, this.Session, oldPartLibProp?.Qualifier, oldViewProp?.Qualifier, detailingProp?.Qualifier, axisProp?.Qualifier));
+                    this.ViewPoints.Add(new PartLibViewPointWithoutPropsImpl(viewpoint, valuedPropSource, viewpointLocation, this.Session, oldPartLibProp?.Qualifier, oldViewProp?.Qualifier, detailingProp?.Qualifier, axisProp?.Qualifier));
                 }
             }
 

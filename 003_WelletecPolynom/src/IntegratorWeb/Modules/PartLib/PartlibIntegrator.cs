@@ -835,17 +835,17 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                     selectedElement.GetProperties(PropertyCollectionOptions.Indirect)
                         .ToDictionary((prop) => prop.Definition.Code, Utils.GetValue);
 
-                string testVal = Utils.ToolKOMPAS3DValue();
+                string toolValue = Utils.ToolKOMPAS3DValue();
                 List<IViewpoint>
-                    viewPointCollectionArgPropVal =
-                        (from v in selectedElement.Viewpoints where v.CheckViewPointInstrument(testVal) select v)
+                    viewpoints2D =
+                        (from v in selectedElement.Viewpoints where v.CheckViewPointInstrument(toolValue) select v)
                         .Where(Utils.Is2DView).ToList();
 
                 // The 2D viewpoint whose location equals the resolved one is preferred. Otherwise
                 // the match is made on the stored old-location property.
-                var hsOrigVp = viewPointCollectionArgPropVal.FirstOrDefault(v =>
+                var hsOrigVp = viewpoints2D.FirstOrDefault(v =>
                                    v.GetDefaultLocation() == correctLocation) ??
-                           viewPointCollectionArgPropVal.FirstOrDefault(v =>
+                           viewpoints2D.FirstOrDefault(v =>
                                Utils.GetValue(v.GetProperty("@plOldPartLibMethodLocation")) == locationOld);
 
                 if (hsOrigVp == null)
@@ -1108,9 +1108,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
             {
                 foreach (var viewPointPropValueElem in valuesDictionary)
                 {
-                    var viewPoint = (IElement)viewPointPropValueElem.Key;
+                    var element = (IElement)viewPointPropValueElem.Key;
                     // Elements with undefined applicability are never candidates.
-                    if (viewPoint.Applicability == Applicability.Undefined)
+                    if (element.Applicability == Applicability.Undefined)
                     {
                         continue;
                     }
@@ -1154,7 +1154,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
 
                     if (contrain)
                     {
-                        retEl.Add(viewPoint);
+                        retEl.Add(element);
                     }
                 }
             }
@@ -1219,17 +1219,17 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
 
             valueSource = hotPoints.Select(prop => prop.ContractPropertySource);
             valuesDictionary = _session?.Objects.GetPropertyValues(pointViewFilteredByAnotherValue, valueSource);
-            var locationTabl = _session?.Objects.ToCollectionFromEnumerable(pointViewFilteredByAnotherValue)
+            var viewpointLocations = _session?.Objects.ToCollectionFromEnumerable(pointViewFilteredByAnotherValue)
                 .Select(t => t.GetDefaultLocation()).ToList(); //locationViewPoint
-            string retString = "";
+            string viewpointLocation = "";
 
             if (valuesDictionary != null)
             {
                 foreach (var viewPointPropValueElem in valuesDictionary)
                 {
-                    // retString steps through locationTabl, one entry per dictionary entry,
-                    // starting with the first location.
-                    retString = string.IsNullOrEmpty(retString) ? locationTabl?.FirstOrDefault() : locationTabl?.NextOrDefault(retString);
+                    // viewpointLocation steps through viewpointLocations, one entry per dictionary
+                    // entry, starting with the first location.
+                    viewpointLocation = string.IsNullOrEmpty(viewpointLocation) ? viewpointLocations?.FirstOrDefault() : viewpointLocations?.NextOrDefault(viewpointLocation);
                     string hs = "";
                     //достаем все значения до этого свойств
                     foreach (var hotPointProp in hotPoints)
@@ -1257,9 +1257,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                     }
                     retStr += @"||";
                     retStr += hs;
-                    if(!string.IsNullOrEmpty(hs) && retString != null)
+                    if(!string.IsNullOrEmpty(hs) && viewpointLocation != null)
                     {
-                        hsLocationDictionary.Add(hs, retString);
+                        hsLocationDictionary.Add(hs, viewpointLocation);
                     }
                 }
             }
@@ -1457,9 +1457,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         private static IElement GetIElementByAutoCreatedObject(string location, ISession session, string docType)
         {
             Log.Logger.Current.Info("GetIElementByAutoCreatedObject location: " + location);
-            bool svcat = session.Objects.GetKnownPermission(KnownPermissionKind.ChangeCatalog).CurrentUserHasPermission;
+            bool canChangeCatalog = session.Objects.GetKnownPermission(KnownPermissionKind.ChangeCatalog).CurrentUserHasPermission;
             var permission = session.Objects.GetKnownPermission(KnownPermissionKind.ReferenceSystem);
-            if (!svcat && !permission.CurrentUserHasPermission)
+            if (!canChangeCatalog && !permission.CurrentUserHasPermission)
             {
                 Status = IntegratorStatus.Cancelled;
                 return null;
@@ -1617,8 +1617,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                 // case, and failures are logged at info level.
                 if (SelectedPartLibObject is PartLibObjectFullImpl selected)
                 {
-                    bool notEmptyDesignations = selected.HastNextDesignations;
-                    if (notEmptyDesignations)
+                    if (selected.HastNextDesignations)
                     {
                         var next = selected.NextDesignations;
                         Log.Logger.Current.Info($"Pop Xml \"{PartLibObjectFullImpl.Element.Name}\" N{((PartLibObjectImpl)next).PLObjectNum}");
@@ -1664,9 +1663,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
             Log.Logger.Current.Info("location: " + location);
             // Either the change-catalog or the reference-system permission is enough. With
             // neither, Status becomes Cancelled and null is returned.
-            bool svcat = session.Objects.GetKnownPermission(KnownPermissionKind.ChangeCatalog).CurrentUserHasPermission;
+            bool canChangeCatalog = session.Objects.GetKnownPermission(KnownPermissionKind.ChangeCatalog).CurrentUserHasPermission;
             var permission = session.Objects.GetKnownPermission(KnownPermissionKind.ReferenceSystem);
-            if (!svcat && !permission.CurrentUserHasPermission)
+            if (!canChangeCatalog && !permission.CurrentUserHasPermission)
             {
                 Log.Logger.Current.Error(@Details.PermissionUserNotAvailable ?? "");
                 Status = IntegratorStatus.Cancelled;

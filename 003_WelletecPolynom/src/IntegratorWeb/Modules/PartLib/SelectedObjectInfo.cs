@@ -147,9 +147,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                   continue;
                 case "@spcSectionName":
                   spcSectionName = Utils.GetValue(prop);
-                  string spcSectionNamePtr = Utils.GetEnumParameter(spcSectionName);
-                  if (!string.IsNullOrEmpty(spcSectionNamePtr))//Если значение задано через перечисление
-                    spcSectionName = spcSectionNamePtr;
+                  string localizedSectionName = Utils.GetEnumParameter(spcSectionName);
+                  if (!string.IsNullOrEmpty(localizedSectionName))//Если значение задано через перечисление
+                    spcSectionName = localizedSectionName;
                   countElem++;
                   continue;
               }
@@ -206,21 +206,21 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
     {
       if (linkedMaterialPropeties == null)
         return;
-      foreach (var vp in linkedMaterialPropeties)
+      foreach (var materialProp in linkedMaterialPropeties)
       {
-        switch (vp.Definition.Code)
+        switch (materialProp.Definition.Code)
         {
           case "dc23ea28-abaf-4b27-a38c-d8c922516ee3":
-            color = Utils.GetValue(vp);
+            color = Utils.GetValue(materialProp);
             break;
           case "dc23ea28-abaf-4b27-a38c-d8c922516ee3.Optics":
-            optic = Utils.GetValue(vp);
+            optic = Utils.GetValue(materialProp);
             break;
           case "@Handle":
-            handleMaterialCode = Utils.GetValue(vp);
+            handleMaterialCode = Utils.GetValue(materialProp);
             break;
           case "8efb215c-dfe4-411c-b0ce-0b5018d5f718":
-            DensityProp = vp;
+            DensityProp = materialProp;
             if (DensityProp == null || DensityProp.Value == null)
               density = double.NaN;
             else
@@ -350,8 +350,7 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         // its text with the current culture; NaN when neither works.
         if (parametrProperty == null || parametrProperty.Value == null)
           return double.NaN;
-        var parMeasureVal = (IDoublePropertyValue)parametrProperty.Value!;
-        return parMeasureVal.Value;
+        return ((IDoublePropertyValue)parametrProperty.Value!).Value;
       }
       catch (InvalidCastException ex)
       {
@@ -600,16 +599,16 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
       // session is passed.
       if (_viewpoints != null)
         return _viewpoints;
-      string testVal = Utils.ToolKOMPAS3DValue();
+      string toolValue = Utils.ToolKOMPAS3DValue();
       var viewpoints = SelectedObject!.Viewpoints
-        .Where(v => Utils.CheckViewPointInstrument(v, testVal)).AsQueryable()
+        .Where(v => Utils.CheckViewPointInstrument(v, toolValue)).AsQueryable()
         .Where(v => Utils.ViewEqType(v, docType));
       _viewpoints = viewpoints.ToList();
       if (_viewpoints == null || !_viewpoints.Any())
       {
         Tools.Log.Logger.Current.Info("Create ViewPoint " + docType + " для " + selectedObject!.Name);
         viewpoints = selectedObject.Viewpoints
-            .Where(v => Utils.CheckViewPointInstrument(v, testVal)).AsQueryable()
+            .Where(v => Utils.CheckViewPointInstrument(v, toolValue)).AsQueryable()
             .Where(v => Utils.ViewEqType(v, docType));
         _viewpoints = viewpoints.ToList();
       }
@@ -641,9 +640,9 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
           if (nameAndValue.Key != dispName)
             throw new Exception("Не совпадение имен свойста");
 
-          IProperty type = propOwner.Key.GetProperty(key) ?? throw new Exception("Не найден квалификатор свойства");
+          IProperty property = propOwner.Key.GetProperty(key) ?? throw new Exception("Не найден квалификатор свойства");
           //Выведим то что будет применено в целевом объекте
-          if (Utils.IsSettedBeforeApplying(type) && Utils.IsDisplayedForSelection(type))
+          if (Utils.IsSettedBeforeApplying(property) && Utils.IsDisplayedForSelection(property))
           {
             bIsPropValueMatch = true;
             bHasInFEnum = fEnum.MoveNext();
@@ -756,11 +755,11 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
       // selected element's values.
       if (filteredGroupElemens!.Count < TakeCount)
       {
-        var valuePointCodes = filteredElements!.Take(TakeCount).ToList(); //Коллекция объектов
+        var groupElements = filteredElements!.Take(TakeCount).ToList(); //Коллекция объектов
 
         //продолжим дополнение кеша
         IReadOnlyDictionary<IPropertyOwner, IReadOnlyDictionary<IPropertyQualifier, IPropertyValue>> Selected_propertyOwners =
-          Session.Objects.GetPropertyValues(valuePointCodes, propertyQualifiers);
+          Session.Objects.GetPropertyValues(groupElements, propertyQualifiers);
 
         foreach (KeyValuePair<IPropertyOwner, IReadOnlyDictionary<IPropertyQualifier, IPropertyValue>> selectedPropOwner in Selected_propertyOwners!)
         {
