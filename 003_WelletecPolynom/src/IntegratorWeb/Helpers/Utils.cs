@@ -139,43 +139,36 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
 
         public static string Url(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty(Constants.Url, contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty(Constants.Url, contract, ignoreEvents));
         }
 
         public static string Detailing(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty(Constants.DetailingCode, contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty(Constants.DetailingCode, contract, ignoreEvents));
         }
         public static bool IsDefaultView(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetBooleanValue(viewpoint.GetProperty(Constants.DefaultView, contract, ignoreEvents)?.Value);
-            return result;
+            return GetBooleanValue(viewpoint.GetProperty(Constants.DefaultView, contract, ignoreEvents)?.Value);
         }
 
         public static string Location(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty("@plOldPartLibMethodLocation", contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty("@plOldPartLibMethodLocation", contract, ignoreEvents));
         }
 
         public static string Axis(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty(Constants.AxisCode, contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty(Constants.AxisCode, contract, ignoreEvents));
         }
 
         public static string View(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty(Constants.ViewCode, contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty(Constants.ViewCode, contract, ignoreEvents));
         }
 
         public static string MethodBody(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty("@MethodBody", contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty("@MethodBody", contract, ignoreEvents));
         }
 
         /// <summary>
@@ -200,8 +193,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
 
         public static string PL_ID(this IViewpoint viewpoint, IContract? contract = null, bool ignoreEvents = false)
         {
-            var result = GetValue(viewpoint.GetProperty("@plOldPartLibMethodLocation", contract, ignoreEvents));
-            return result;
+            return GetValue(viewpoint.GetProperty("@plOldPartLibMethodLocation", contract, ignoreEvents));
         }
 
         public static string PL_Name(this IElement element)
@@ -264,8 +256,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <returns>Значение "Наименование" из связи "Материал изделия"</returns>
         public static string HandleMaterialName(this IElement element, ISession session)
         {
-            var name = GetValue(element.GetProperty("@ExtObjectName"));
-            return name;
+            return GetValue(element.GetProperty("@ExtObjectName"));
         }
 
         /// <summary>
@@ -276,8 +267,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <returns>Значение "Обозначение" из связи "Материал изделия"</returns>
         public static string HandleMaterialCode(this IElement element, ISession session)
         {
-            var name = GetValue(element.GetProperty("@Handle"));
-            return name;
+            return GetValue(element.GetProperty("@Handle"));
         }
 
         public static IElement LinkedMaterial(this IElement element, ISession session)
@@ -314,8 +304,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
                 return 0;
             }
 
-            var massValue = ConvertMass(props.Value, session);
-            return massValue;
+            return ConvertMass(props.Value, session);
         }
 
         public static string GetEnumParameter(string enumValue)
@@ -440,8 +429,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// <returns>Наименование для спецификации обекта</returns>
         public static string SpcName(this IElement element, ISession session)
         {
-            var name = GetValue(element.GetProperty(Constants.SpcName));
-            return name;
+            return GetValue(element.GetProperty(Constants.SpcName));
         }
 
         /// <summary>
@@ -499,20 +487,20 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
                     CachedSpc.Add(session.Identifier, spcClass);
                 }
 
-                if (!MiniCache.TryGetValue(session.Identifier, out var c2))
+                if (!MiniCache.TryGetValue(session.Identifier, out var superConceptIdsByConcept))
                 {
-                    c2 = new Dictionary<ApiObjectIdentifier, HashSet<int>>();
-                    MiniCache.Add(session.Identifier, c2);
+                    superConceptIdsByConcept = new Dictionary<ApiObjectIdentifier, HashSet<int>>();
+                    MiniCache.Add(session.Identifier, superConceptIdsByConcept);
                 }
 
                 if (prop.Contract is IConcept concept)
                 {
-                    if (!c2.TryGetValue(prop.Contract.Identifier, out var hashSet))
+                    if (!superConceptIdsByConcept.TryGetValue(prop.Contract.Identifier, out var hashSet))
                     {
                         // The set holds the ObjectIds of every super-concept. It is built once per
                         // concept and session and then reused on later calls.
                         hashSet = new HashSet<int>(concept.AllSuperConcepts.Select(t => t.ObjectId));
-                        c2.Add(concept.Identifier, hashSet);
+                        superConceptIdsByConcept.Add(concept.Identifier, hashSet);
                     }
                     // A concept stored outside the database counts as a part class when it derives
                     // from the known concept itself. Any concept that derives from the cached
@@ -621,22 +609,21 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         ///  "Спереди;", "Сзади;", "Стандартный;", "Упрощенный;"</returns>
         public static string GetPointIdWithoutDisplay(string name)
         {
-            Regex rg1 = new Regex(@"(Снизу;)|(Сверху;)|(Слева;)|(Справа;)|(Спереди;)|(Сзади;)");
-            Regex rg2 = new Regex(@"(Стандартный;)|(Упрощенный;)");
+            Regex axisSideRegex = new Regex(@"(Снизу;)|(Сверху;)|(Слева;)|(Справа;)|(Спереди;)|(Сзади;)");
+            Regex detailingRegex = new Regex(@"(Стандартный;)|(Упрощенный;)");
             // Every occurrence is removed, and the semicolon is part of the match. For example,
             // "Сверху;Стандартный;Болт" becomes "Болт".
-            string deletedAxisSide = rg1.Replace(name, "");
+            string deletedAxisSide = axisSideRegex.Replace(name, "");
 
-            string deletedDetailing = rg2.Replace(deletedAxisSide, "");
-            return deletedDetailing;
+            return detailingRegex.Replace(deletedAxisSide, "");
         }
 
-        public static bool CheckViewPointInstrument(this IViewpoint viewpoint, string testVal)
+        public static bool CheckViewPointInstrument(this IViewpoint viewpoint, string toolValue)
         {
             var instrument = GetValue(viewpoint.GetProperty(MethodInstrumentProp));
             // This is always false unless the static Instrument is Kompas, whatever the
             // property holds.
-            return Instrument == Instruments.Kompas && instrument == testVal;
+            return Instrument == Instruments.Kompas && instrument == toolValue;
         }
 
         /// <summary>
@@ -726,8 +713,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
             // The target unit is looked up by code in every session, on every call that needs a
             // conversion.
             var kg_MeasureUnit = GetKgMeasureUnit(session, "VD53586643AE74C38A1BDF03D34991850");
-            var newMassValue = oldMeasureUnit.ConvertTo(kg_MeasureUnit, oldMassValue);
-            return newMassValue;
+            return oldMeasureUnit.ConvertTo(kg_MeasureUnit, oldMassValue);
         }
 
         /// <summary>
@@ -926,8 +912,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
             {
                 // The FileInfo constructor throws for malformed paths, and that case is reported
                 // as false.
-                var fien = new FileInfo(filePath);
-                return fien.Exists;
+                return new FileInfo(filePath).Exists;
             }
             catch (Exception)
             {
@@ -945,9 +930,9 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         {
             // The filters are lazy and run inside the overload below. The result is null when no
             // viewpoint passes both the tool filter and the type filter.
-            var testVal = ToolKOMPAS3DValue();
+            var toolValue = ToolKOMPAS3DValue();
             return GetDefaultViewPoint(selectedElement.Viewpoints
-                .Where(v => CheckViewPointInstrument(v, testVal))
+                .Where(v => CheckViewPointInstrument(v, toolValue))
                 .Where(v => ViewEqType(v, docType)));
         }
 

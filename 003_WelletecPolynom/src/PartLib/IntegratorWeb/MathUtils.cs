@@ -6,7 +6,7 @@ namespace Welletec.Polynom.PartLib.IntegratorWeb
         /// <summary>
         /// Not used by any member of this class.
         /// </summary>
-        const long Rndi = (long)1442695040888963407;
+        const long Rndi = 1442695040888963407;
         #region Округление выходных данных
 
 		/// <summary>
