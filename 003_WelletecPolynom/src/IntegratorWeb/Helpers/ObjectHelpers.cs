@@ -125,7 +125,7 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
         /// Same lookup as GetClassName, but SortamentEx is tested before Materials. An object that
         /// realizes both concepts gets "sortamentEx" here and "material" there.
         /// </summary>
-        public static string GetClassName14074(ISession session, IElement obj)
+        public static string GetClassNameSortamentExFirst(ISession session, IElement obj)
         {
             if (ConceptMat == null)
             {
