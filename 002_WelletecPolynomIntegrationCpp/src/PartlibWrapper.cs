@@ -164,10 +164,10 @@ public static class PartlibWrapper
         try
         {
             var locationPartlibStr = MarshalUtils.PtrToString(locationLoodsman) ?? "";
-            var restoreElementResult =
+            var constructorLocation =
                 Singleton<PartlibIntegrator>.Instance.GetComponentConstructorLocationByOldLocation(locationPartlibStr);
             // Same null handling as RestoreElementNE: null gives an OK result with no payload.
-            return restoreElementResult == null ? Result.Ok() : Result.Ok(restoreElementResult);
+            return constructorLocation == null ? Result.Ok() : Result.Ok(constructorLocation);
         }
         catch (Exception e)
         {
@@ -181,10 +181,10 @@ public static class PartlibWrapper
         try
         {
             var locationPartlibStr = MarshalUtils.PtrToString(locationLoodsman) ?? "";
-            var restoreElementResult =
+            var groupLocation =
                 Singleton<PartlibIntegrator>.Instance.GetGroupLocationByOldLocation(locationPartlibStr);
             // Same null handling: null gives an OK result with no payload.
-            return restoreElementResult == null ? Result.Ok() : Result.Ok(restoreElementResult);
+            return groupLocation == null ? Result.Ok() : Result.Ok(groupLocation);
         }
         catch (Exception e)
         {

@@ -182,9 +182,9 @@ internal static partial class MarshalUtils
 		// Makes two allocations: a block of pointer-sized slots, and an ArrayOfIntPtrsStruct
 		// header holding its length and address. The header pointer is what is returned. For
 		// example, three elements on a 64-bit process take a 24-byte block.
-		IntPtr arrayProt = Marshal.AllocHGlobal(Marshal.SizeOf<nint>() * length);
-		Marshal.Copy(array, 0, arrayProt, length);
-		return new ArrayOfIntPtrsStruct { ArrayPtr = arrayProt, Length = length }.StructureToPtr();
+		IntPtr arrayPtr = Marshal.AllocHGlobal(Marshal.SizeOf<nint>() * length);
+		Marshal.Copy(array, 0, arrayPtr, length);
+		return new ArrayOfIntPtrsStruct { ArrayPtr = arrayPtr, Length = length }.StructureToPtr();
 	}
 
 	/// <summary>
@@ -277,9 +277,9 @@ internal static partial class MarshalUtils
 		// No length is stored with the bytes, so the receiver must get it separately. The block is
 		// released with FreeArrayOfBytes.
 		int length = array.Length;
-		IntPtr arrayProt = Marshal.AllocHGlobal(length);
-		Marshal.Copy(array, 0, arrayProt, length);
-		return arrayProt;
+		IntPtr arrayPtr = Marshal.AllocHGlobal(length);
+		Marshal.Copy(array, 0, arrayPtr, length);
+		return arrayPtr;
 	}
 
 	#endregion массивы
@@ -317,9 +317,9 @@ internal static partial class MarshalUtils
 		// The element pointers are read out of the header before it is freed. Reading them
 		// afterwards would touch released memory.
 		var array = arrayPtr.PtrToIntPtrArray();
-		foreach (var nint in array)
+		foreach (var elementPtr in array)
 		{
-			FreeStructure<T>(nint);
+			FreeStructure<T>(elementPtr);
 		}
 
 		// The header is released only after every element has been freed.
@@ -344,9 +344,9 @@ internal static partial class MarshalUtils
 
 		// Same order as FreeArrayOf: read the slots, free each string, then free the header.
 		var array = arrayPtr.PtrToIntPtrArray();
-		foreach (var nint in array)
+		foreach (var stringPtr in array)
 		{
-			nint.FreeString();
+			stringPtr.FreeString();
 		}
 
 		if (arrayPtr.PtrToStructure<ArrayOfIntPtrsStruct>() is { } header)

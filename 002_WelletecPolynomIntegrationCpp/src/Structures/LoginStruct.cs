@@ -25,8 +25,7 @@ internal struct LoginStruct : INativeData<LoginStruct>
 
         // ToByteArray writes the first three Guid fields little-endian: 00112233-4455-6677-…
         // becomes 33 22 11 00 55 44 77 66 …, and native code must read that layout.
-        var result = new LoginStruct { GuidBytes = MarshalUtils.ArrayOfBytesToPtr(guid.ToByteArray()) };
-        return result;
+        return new LoginStruct { GuidBytes = MarshalUtils.ArrayOfBytesToPtr(guid.ToByteArray()) };
     }
 
     /// <summary>
