@@ -98,9 +98,9 @@ namespace Welletec.Polynom.FastMigration.PackageTools
                 // This creates MinorMigrations in the source when it is absent, so the
                 // GetDirectories call below does not throw for a version without packages.
                 var sourceMinorMigrationFolder = EnsureDirectory(Path.Combine(sourceMigrationSubFolder, MinorMigrationsFolderName));
-                var minorMigrations = Directory.GetDirectories(Path.Combine(sourceMigrationSubFolder, MinorMigrationsFolderName));
-                HashSet<string> alreadyReadySets = new HashSet<string>();
-                List<MinorMigrationXmlDto> packagesProperty = new List<MinorMigrationXmlDto>();
+                var minorMigrations = Directory.GetDirectories(sourceMinorMigrationFolder);
+                HashSet<string> processedMigrationNames = new HashSet<string>();
+                List<MinorMigrationXmlDto> minorMigrationDtos = new List<MinorMigrationXmlDto>();
                 foreach (var minorMigration in minorMigrations)
                 {                    
                     // The executor is copied first and the package second, so a package file with
@@ -109,12 +109,12 @@ namespace Welletec.Polynom.FastMigration.PackageTools
                     CopyContent(currentMajorExecuteSourcePath, unpackingFolder);
                     CopyContent(minorMigration, unpackingFolder);
                     string[] metaData = RunFastMinorMigrationExecutor(unpackingFolder);
-                    MinorMigrationXmlDto minorMigrationProperty = GetMinorMigration(metaData);
-                    string migrationName = minorMigrationProperty.Name;
+                    MinorMigrationXmlDto minorMigrationDto = GetMinorMigration(metaData);
+                    string migrationName = minorMigrationDto.Name;
                     // The check runs in check-only mode too. A duplicate throws and ends the whole
                     // run before its archive is made. Each version gets a new set, so the same
                     // name is allowed in different versions.
-                    CheckDuplicateMigration(alreadyReadySets, migrationName); //Проверка, чтобы не сформировать одинаковые пакеты                                        
+                    CheckDuplicateMigration(processedMigrationNames, migrationName); //Проверка, чтобы не сформировать одинаковые пакеты                                        
                     if (!checkOnly)
                     {
                         // The package archive is named after the FullNumber value.
@@ -122,9 +122,8 @@ namespace Welletec.Polynom.FastMigration.PackageTools
                         // Each package overwrites major.DotNet, so the version keeps the value
                         // from the last package processed. That value is read from the unpacking
                         // folder, which must hold exactly one top-level .exe.
-                        string dotNetVersion = GetDotNetVersion(unpackingFolder);
-                        major.DotNet = dotNetVersion;
-                        packagesProperty.Add(minorMigrationProperty);
+                        major.DotNet = GetDotNetVersion(unpackingFolder);
+                        minorMigrationDtos.Add(minorMigrationDto);
                     }
                     ClearFolder(unpackingFolder);
                 }
@@ -135,7 +134,7 @@ namespace Welletec.Polynom.FastMigration.PackageTools
                 else
                 {
                     //Сортировка по имени пакета "{Номер версии}_{Последовательность обновления} {Наименование}"
-                    major.MinorMigrations.AddRange(packagesProperty.OrderBy(x => x.Name));
+                    major.MinorMigrations.AddRange(minorMigrationDtos.OrderBy(x => x.Name));
                     //Если внутри образовавшейся директории есть пакеты, то архивируем директорию
                     //это делается для того, чтобы у мажоров не было сгенерированных пакетов
                     if (major.MinorMigrations.Count != 0)
@@ -303,9 +302,9 @@ namespace Welletec.Polynom.FastMigration.PackageTools
             {
                 fileInfo.Delete();
             }
-            foreach (DirectoryInfo directoryInfo1 in directoryInfo.GetDirectories())
+            foreach (DirectoryInfo subDirectory in directoryInfo.GetDirectories())
             {
-                directoryInfo1.Delete(true);
+                subDirectory.Delete(true);
             }
         }
 
