@@ -142,16 +142,16 @@ namespace Polynom.Object.Collections
 		{
 			// Read before removal so the Remove event reports the position the item held.
 			var index = IndexOf(item);
-			var retVal = _Items.Remove(item);
+			var removed = _Items.Remove(item);
 
-			if (retVal)
+			if (removed)
 			{
 				_ItemPropertyChangedEventHandler.DetachFrom(item as INotifyPropertyChanged);
 				OnCollectionChanged(NotifyCollectionChangedAction.Remove, item, index);
 				OnPropertyChanged("Count");
 			}
 
-			return retVal;
+			return removed;
 		}
 
 		public void Sort()

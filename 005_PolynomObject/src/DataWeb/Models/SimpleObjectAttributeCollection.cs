@@ -31,9 +31,7 @@ public class SimpleObjectAttributeCollection : ProtectedObservableCollection<Sim
     {
         get
         {
-            var attr = GetAttributeByName(name);
-
-            return attr ?? throw new ArgumentOutOfRangeException(nameof(name));
+            return GetAttributeByName(name) ?? throw new ArgumentOutOfRangeException(nameof(name));
         }
     }
 

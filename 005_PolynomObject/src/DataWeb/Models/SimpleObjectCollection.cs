@@ -36,10 +36,8 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
     {
         get
         {
-            var obj = GetObjectById(id);
-
             // A missing id throws rather than returning null.
-            return obj ?? throw new ArgumentOutOfRangeException(nameof(id));
+            return GetObjectById(id) ?? throw new ArgumentOutOfRangeException(nameof(id));
         }
     }
 
@@ -113,9 +111,7 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
     {
         // The filter lists class names separated by commas, with no trimming. "A, B" searches for
         // "A" and " B".
-        var f = filter.Split(',');
-
-        return Find(f).Cast<ISimpleObject>().ToArray();
+        return Find(filter.Split(',')).Cast<ISimpleObject>().ToArray();
     }
 
     ISimpleObject ISimpleObjectCollection.Insert(Int32 index, String id, String className)
@@ -483,9 +479,8 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
                 break;
 
             case SerializationFormat.JSON:
-                var list = JsonParser.Decode(data);
                 // The cast requires the decoder to return an ArrayList.
-                Parse((ArrayList)list);
+                Parse((ArrayList)JsonParser.Decode(data));
                 break;
 
             default:
@@ -515,7 +510,7 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
     /// <param name="id">An object identifier.</param>
     /// <returns>An object instance if object was found, otherwise <strong>null</strong>.</returns>
     private SimpleObject GetObjectById(String id)
-        => this.SingleOrDefault(a => a.Id.Equals(id, StringComparison.InvariantCultureIgnoreCase));
+        => this.SingleOrDefault(o => o.Id.Equals(id, StringComparison.InvariantCultureIgnoreCase));
 
     #endregion
 }
