@@ -25,9 +25,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisReferenceEntryPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IReferenceEntry>(identifier);
-                var lowLevelResult = self.IsEntry;
-                var highLevelResult = Transfer.GetByteBy(lowLevelResult);
-                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(highLevelResult);
+                var highLevelResult = self.IsEntry;
+                var lowLevelResult = Transfer.GetByteBy(highLevelResult);
+                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }

@@ -22,17 +22,17 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisReferenceRightPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IReferenceRight>(identifier);
-                var lowLevelResult = self.Subject;
+                var highLevelResult = self.Subject;
                 // A null Subject comes back as a successful result holding a zero pointer, not as
                 // an error. Native callers must check for zero themselves.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // The handle is created in the session of this right.
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }

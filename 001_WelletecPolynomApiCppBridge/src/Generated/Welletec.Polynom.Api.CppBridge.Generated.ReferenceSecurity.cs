@@ -23,18 +23,18 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisReferenceSecurityPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IReferenceSecurity>(identifier);
-                var lowLevelResult = self.Rights;
+                var highLevelResult = self.Rights;
                 // A null Rights is reported as success with a zero pointer. Only exceptions reach
                 // the error result.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // Casting to object keeps every getter going through the same GetPtrBy call,
                 // whatever the property's static type.
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -52,14 +52,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisReferenceSecurityPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IReferenceSecurity>(identifier);
-                var lowLevelResult = self.Reference;
-                if (lowLevelResult == null)
+                var highLevelResult = self.Reference;
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -77,11 +77,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisReferenceSecurityPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IReferenceSecurity>(identifier);
-                var lowLevelResult = self.CurrentUserCanEditReferenceStructure;
+                var highLevelResult = self.CurrentUserCanEditReferenceStructure;
                 // The bool crosses the boundary as a byte. The catch below must stay on the
                 // byte-result helper so both paths share one struct shape.
-                var highLevelResult = Transfer.GetByteBy(lowLevelResult);
-                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetByteBy(highLevelResult);
+                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -104,15 +104,15 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var highLevelSubject = Transfer.TryGetFromCache<Welletec.Polynom.Api.ISecurityAccessSubject>(Transfer.GetIdentifierByIdentifierPtr(lowLevelSubject));
                 // The returned object is not awaited. It is handed back as a handle, so a failure
                 // that happens after this call returns never reaches the catch below.
-                var lowLevelResult = self.AddRightAsync(highLevelSubject);
-                if (lowLevelResult == null)
+                var highLevelResult = self.AddRightAsync(highLevelSubject);
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // The pending result is registered in the same session as this security object.
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -133,14 +133,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var highLevelSubject = Transfer.TryGetFromCache<Welletec.Polynom.Api.ISecurityAccessSubject>(Transfer.GetIdentifierByIdentifierPtr(lowLevelSubject));
                 // Not awaited either. Only failures thrown before RemoveRightAsync returns become
                 // an error result here.
-                var lowLevelResult = self.RemoveRightAsync(highLevelSubject);
-                if (lowLevelResult == null)
+                var highLevelResult = self.RemoveRightAsync(highLevelSubject);
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }

@@ -23,16 +23,16 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedList>(identifier);
-                var lowLevelResult = self.RestrictedListRoleItems;
+                var highLevelResult = self.RestrictedListRoleItems;
                 // A null collection is returned as a zero pointer inside a successful result, so
                 // zero means "none", not failure.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -52,9 +52,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var self = Transfer.GetFromCache<IRestrictedList>(identifier);
                 // Read as bool, sent as byte. The error path uses the byte-result helper so the
                 // struct type matches.
-                var lowLevelResult = self.IsMandatory;
-                var highLevelResult = Transfer.GetByteBy(lowLevelResult);
-                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(highLevelResult);
+                var highLevelResult = self.IsMandatory;
+                var lowLevelResult = Transfer.GetByteBy(highLevelResult);
+                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -95,14 +95,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedList>(identifier);
                 // A null Owners also becomes a zero pointer with success.
-                var lowLevelResult = self.Owners;
-                if (lowLevelResult == null)
+                var highLevelResult = self.Owners;
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -122,10 +122,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var self = Transfer.GetFromCache<IRestrictedList>(identifier);
                 // Unlike the other getters there is no null check here. Statistic goes straight to
                 // GetPtrByCollectionOfApiObjects, so a null collection is left to that helper.
-                var lowLevelResult = self.Statistic;
+                var highLevelResult = self.Statistic;
                 // The whole collection is wrapped as one handle in this list's session.
-                var highLevelResult = Transfer.GetPtrByCollectionOfApiObjects(lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrByCollectionOfApiObjects(highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }

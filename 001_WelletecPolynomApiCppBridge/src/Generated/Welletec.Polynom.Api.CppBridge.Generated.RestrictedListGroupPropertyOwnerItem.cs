@@ -23,17 +23,17 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListGroupPropertyOwnerItemPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedListGroupPropertyOwnerItem>(identifier);
-                var lowLevelResult = self.RestrictedList;
+                var highLevelResult = self.RestrictedList;
                 // A null RestrictedList yields a successful result with a zero pointer. The caller
                 // cannot tell it from a missing object except by testing for zero.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // The list handle belongs to the session of this item, not of the caller.
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -51,15 +51,15 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListGroupPropertyOwnerItemPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedListGroupPropertyOwnerItem>(identifier);
-                var lowLevelResult = self.GroupPropertyOwner;
+                var highLevelResult = self.GroupPropertyOwner;
                 // A null owner is also reported as zero inside a success, never as an error.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -77,11 +77,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListGroupPropertyOwnerItemPtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedListGroupPropertyOwnerItem>(identifier);
-                var lowLevelResult = self.Value;
+                var highLevelResult = self.Value;
                 // Value leaves as a byte through GetByteBy. The catch must keep the byte-result
                 // helper so both outcomes decode alike.
-                var highLevelResult = Transfer.GetByteBy(lowLevelResult);
-                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetByteBy(highLevelResult);
+                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }

@@ -25,9 +25,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var self = Transfer.GetFromCache<IRestrictedListRole>(identifier);
                 // Value is bool here and crosses to native code as a byte. Success and failure
                 // both use byte-result structs.
-                var lowLevelResult = self.Value;
-                var highLevelResult = Transfer.GetByteBy(lowLevelResult);
-                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(highLevelResult);
+                var highLevelResult = self.Value;
+                var lowLevelResult = Transfer.GetByteBy(highLevelResult);
+                var lowLevelResultStruct = Transfer.WrapResultToByteResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -67,16 +67,16 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListRolePtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedListRole>(identifier);
-                var lowLevelResult = self.Role;
+                var highLevelResult = self.Role;
                 // A null Role is returned as a zero pointer with success, so zero is a valid
                 // answer, not a failure.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
@@ -94,16 +94,16 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var identifier = Transfer.GetIdentifierByIdentifierPtr(thisRestrictedListRolePtr);
                 var session = Transfer.GetSessionBy(identifier);
                 var self = Transfer.GetFromCache<IRestrictedListRole>(identifier);
-                var lowLevelResult = self.RestrictedList;
+                var highLevelResult = self.RestrictedList;
                 // Same rule for a null RestrictedList: success with a zero pointer.
-                if (lowLevelResult == null)
+                if (highLevelResult == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // The handle is created in the session found from this role's identifier.
-                var highLevelResult = Transfer.GetPtrBy((object)lowLevelResult, session);
-                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(highLevelResult);
+                var lowLevelResult = Transfer.GetPtrBy((object)highLevelResult, session);
+                var lowLevelResultStruct = Transfer.WrapResultToIntPtrResultStruct(lowLevelResult);
 
                 return lowLevelResultStruct;
             }
