@@ -23,7 +23,7 @@ public class AbleToHaveIcon
             var result =  Transfer.GetFromCache<IAbleToHaveIcon>(thisAbleToHaveIcon).IconCode;
             // IconCode is cast to int, so the native side sees the raw integer.
             var lowLevelResult = (int)result;
-            return Transfer.WrapResultToIntResultStruct((int)lowLevelResult);
+            return Transfer.WrapResultToIntResultStruct(lowLevelResult);
         }
         catch (Exception ex)
         {
@@ -44,7 +44,7 @@ public class AbleToHaveIcon
             var apiSession = Transfer.GetSessionBy(thisAbleToHaveIcon);
             var apiClass = Transfer.GetFromCache<IAbleToHaveIcon>(thisAbleToHaveIcon);
             // The native int is assigned with no range check here.
-            var value = (int)lowLevelValue;
+            var value = lowLevelValue;
             apiClass.IconCode = value;
     
             return Transfer.GetVoidResult();
