@@ -25,9 +25,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                     // One identifier, read from the handle, keys both the session lookup and the
                     // cache lookup for the target object.
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinition = Transfer.GetFromCache<IBusinessProcessItemDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinition = Transfer.GetFromCache<IBusinessProcessItemDefinition>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinition.LaneDefinition;
                     
@@ -55,9 +55,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinition = Transfer.GetFromCache<IBusinessProcessItemDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinition = Transfer.GetFromCache<IBusinessProcessItemDefinition>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinition.NextNodes;
                     

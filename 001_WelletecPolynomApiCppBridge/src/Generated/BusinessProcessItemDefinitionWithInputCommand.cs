@@ -20,9 +20,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinitionWithInputCommand.InputStatusValue;
                     
@@ -46,9 +46,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinitionWithInputCommand.InputCommandName;
                     
@@ -67,9 +67,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinitionWithInputCommand.InputCommandIconCode;
                     
@@ -91,9 +91,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinitionWithInputCommand.InputEventHeaderFoundation;
                     
@@ -115,9 +115,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisBusinessProcessItemDefinitionWithInputCommandPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisBusinessProcessItemDefinitionWithInputCommand = Transfer.GetFromCache<IBusinessProcessItemDefinitionWithInputCommand>(thisIdentifier);
                 
                     var item = thisBusinessProcessItemDefinitionWithInputCommand.InputNotificationHeader;
                     

@@ -30,9 +30,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalog = Transfer.GetFromCache<ICatalog>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalog = Transfer.GetFromCache<ICatalog>(thisIdentifier);
                 
                     var name = Transfer.GetStringByPtr(lowLevelName);
                     // bool is not blittable, so it crosses as a byte and GetBoolBy turns it back.
@@ -69,9 +69,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalog = Transfer.GetFromCache<ICatalog>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalog = Transfer.GetFromCache<ICatalog>(thisIdentifier);
                 
                     var name = Transfer.GetStringByPtr(lowLevelName);
                     var item = thisCatalog.CreateGroup(name);
@@ -98,12 +98,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalog = Transfer.GetFromCache<ICatalog>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalog = Transfer.GetFromCache<ICatalog>(thisIdentifier);
                 
                     // The destination is resolved from its own handle's identifier, not from the
-                    // catalog's connectionId.
+                    // catalog's thisIdentifier.
                     var destinationReference = Transfer.TryGetFromCache<IReference>(Transfer.GetIdentifierByIdentifierPtr(lowLevelDestinationReference));
                     var nameOfTheCopy = Transfer.GetStringByPtr(lowLevelNameOfTheCopy);
                     // Like the storage type, the options int is cast without validation, so any

@@ -24,9 +24,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogSecurityPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalogSecurity = Transfer.GetFromCache<ICatalogSecurity>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogSecurityPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalogSecurity = Transfer.GetFromCache<ICatalogSecurity>(thisIdentifier);
                 
                     // The subject is resolved from its own handle's identifier, independent of the
                     // security object's.
@@ -57,9 +57,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogSecurityPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalogSecurity = Transfer.GetFromCache<ICatalogSecurity>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogSecurityPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalogSecurity = Transfer.GetFromCache<ICatalogSecurity>(thisIdentifier);
                 
                     var subject = Transfer.TryGetFromCache<ISecurityAccessSubject>(Transfer.GetIdentifierByIdentifierPtr(lowLevelSubject));
                     var item = thisCatalogSecurity.AddRightAsync(subject);

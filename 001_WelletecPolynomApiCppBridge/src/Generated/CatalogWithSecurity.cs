@@ -22,9 +22,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCatalogWithSecurityPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCatalogWithSecurity = Transfer.GetFromCache<ICatalogWithSecurity>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCatalogWithSecurityPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCatalogWithSecurity = Transfer.GetFromCache<ICatalogWithSecurity>(thisIdentifier);
                 
                     var item = thisCatalogWithSecurity.Security;
                     

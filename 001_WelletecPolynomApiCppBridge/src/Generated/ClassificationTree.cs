@@ -18,9 +18,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisClassificationTreePtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisClassificationTree = Transfer.GetFromCache<IClassificationTree>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisClassificationTreePtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisClassificationTree = Transfer.GetFromCache<IClassificationTree>(thisIdentifier);
                 
                     var item = thisClassificationTree.Options;
                     

@@ -18,9 +18,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCodeableApiObjectPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCodeableApiObject = Transfer.GetFromCache<ICodeableApiObject>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCodeableApiObjectPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCodeableApiObject = Transfer.GetFromCache<ICodeableApiObject>(thisIdentifier);
                 
                     var item = thisCodeableApiObject.Code;
                     
@@ -44,9 +44,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisCodeableApiObjectPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisCodeableApiObject = Transfer.GetFromCache<ICodeableApiObject>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisCodeableApiObjectPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisCodeableApiObject = Transfer.GetFromCache<ICodeableApiObject>(thisIdentifier);
                 
                     // The string is converted before the assignment, so a failed conversion leaves
                     // Code unchanged.

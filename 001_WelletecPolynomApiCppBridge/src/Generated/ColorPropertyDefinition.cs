@@ -28,9 +28,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(thisIdentifier);
                 
                     // Owner and contract are resolved from their own handles, independent of the
                     // definition's identifier.
@@ -69,9 +69,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(thisIdentifier);
                 
                     var wideOperation = Transfer.TryGetFromCache<IWideOperation>(Transfer.GetIdentifierByIdentifierPtr(lowLevelWideOperation));
                     var owner = Transfer.TryGetFromCache<IPropertyValueOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelOwner));
@@ -99,9 +99,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(thisIdentifier);
                 
                     var owner = Transfer.TryGetFromCache<IPropertyValueOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelOwner));
                     var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
@@ -132,9 +132,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyDefinitionPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisColorPropertyDefinition = Transfer.GetFromCache<IColorPropertyDefinition>(thisIdentifier);
                 
                     System.Drawing.Color value = Transfer.GetColorByPtr(lowLevelValue);
                     var item = thisColorPropertyDefinition.CreateColorPropertyValueData(value);

@@ -19,9 +19,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
         {
             try
             {
-                    Identifier connectionId = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyValueDataPtr);
-                    ISession session = Transfer.GetSessionBy(connectionId);
-                    var thisColorPropertyValueData = Transfer.GetFromCache<IColorPropertyValueData>(connectionId);
+                    Identifier thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisColorPropertyValueDataPtr);
+                    ISession session = Transfer.GetSessionBy(thisIdentifier);
+                    var thisColorPropertyValueData = Transfer.GetFromCache<IColorPropertyValueData>(thisIdentifier);
                 
                     var item = thisColorPropertyValueData.Color;
                     

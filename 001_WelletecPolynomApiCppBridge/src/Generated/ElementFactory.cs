@@ -222,12 +222,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 				
 				// The source argument is an identifier handle too, resolved the same way as the
 				// factory itself.
-				var ptrToObjectCps = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
+				var cpsIdentifier = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
 
 				// The factory is fetched with GetFromCache, but the source is fetched with
 				// TryGetFromCache. What gets passed on when nothing is cached under that
 				// identifier is decided by that helper.
-				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(ptrToObjectCps);
+				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(cpsIdentifier);
 
 				csThisElementFactory.AddLocationContractPropertySource(csCps);
 				
@@ -254,11 +254,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 				
 				var csThisElementFactory = Transfer.GetFromCache<IElementFactory>(thisElementFactoryId);
 				
-				var ptrToObjectCps = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
+				var cpsIdentifier = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
 
 				// The source is resolved exactly as in
 				// ElementFactory_AddLocationContractPropertySource.
-				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(ptrToObjectCps);
+				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(cpsIdentifier);
 
 				csThisElementFactory.RemoveLocationContractPropertySource(csCps);
 				

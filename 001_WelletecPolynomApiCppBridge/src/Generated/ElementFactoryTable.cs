@@ -209,12 +209,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 				
 				// The source argument is an identifier handle and is resolved the same way as the
 				// table.
-				var ptrToObjectCps = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
+				var cpsIdentifier = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
 
 				// The table is fetched with GetFromCache, but the source is fetched with
 				// TryGetFromCache. The handling of an identifier with no cached object is left to
 				// that helper and to AddCoreContractPropertySource.
-				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(ptrToObjectCps);
+				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(cpsIdentifier);
 
 				csThisElementFactoryTable.AddCoreContractPropertySource(csCps);
 				
@@ -239,11 +239,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 				
 				var csThisElementFactoryTable = Transfer.GetFromCache<IElementFactoryTable>(thisElementFactoryTableId);
 				
-				var ptrToObjectCps = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
+				var cpsIdentifier = Transfer.GetIdentifierByIdentifierPtr(lowLevelCps);	
 
 				// The source is resolved exactly as in
 				// ElementFactoryTable_AddCoreContractPropertySource.
-				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(ptrToObjectCps);
+				var csCps = Transfer.TryGetFromCache<IContractPropertySource>(cpsIdentifier);
 
 				csThisElementFactoryTable.RemoveCoreContractPropertySource(csCps);
 				

@@ -49,9 +49,9 @@ public static IntPtr ExternalAuthorization_Set_Usage(IntPtr thisExternalAuthoriz
     {
         var identifier = Transfer.GetIdentifierByIdentifierPtr(thisExternalAuthorizationPtr);
         Transfer.GetSessionBy(identifier);
-        var highLevelValue = Transfer.GetFromCache<IExternalAuthorization>(identifier);
+        var externalAuthorization = Transfer.GetFromCache<IExternalAuthorization>(identifier);
         var convertedValue = Transfer.GetBoolBy(lowLevelValue);
-        highLevelValue.Usage = convertedValue;
+        externalAuthorization.Usage = convertedValue;
         return Transfer.GetVoidResult();
 
     }
@@ -141,9 +141,9 @@ public static IntPtr ExternalAuthorization_Set_Url(IntPtr thisExternalAuthorizat
     {
         var identifier = Transfer.GetIdentifierByIdentifierPtr(thisExternalAuthorizationPtr);
         Transfer.GetSessionBy(identifier);
-        var highLevelValue = Transfer.GetFromCache<IExternalAuthorization>(identifier);
+        var externalAuthorization = Transfer.GetFromCache<IExternalAuthorization>(identifier);
         var convertedValue = Transfer.GetStringByPtr(lowLevelValue);
-        highLevelValue.Url = convertedValue;
+        externalAuthorization.Url = convertedValue;
         return Transfer.GetVoidResult();
 
     }

@@ -22,13 +22,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var session = Transfer.GetSessionBy(thisFilesOwnerIdentifier);
                 // Despite its name, this variable holds the Files collection, not the owner. The
                 // collection gets its own session handle.
-                var thisFilesOwner = (IApiReadOnlyCollection<IFile>)Transfer.GetFromCache<IFilesOwner>(thisFilesOwnerIdentifier).Files;
-                if (thisFilesOwner == null)
+                var files = (IApiReadOnlyCollection<IFile>)Transfer.GetFromCache<IFilesOwner>(thisFilesOwnerIdentifier).Files;
+                if (files == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(0);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(thisFilesOwner, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(files, session));
             }
             catch (Exception ex)
             {

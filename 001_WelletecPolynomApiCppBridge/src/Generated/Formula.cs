@@ -61,13 +61,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var session = Transfer.GetSessionBy(thisFormulaIdentifier);
                 // Here the variable holds the Parameters collection, not the formula. A null
                 // collection becomes a zero handle.
-                var thisFormula = (IApiReadOnlyCollection<IFormulaParameter>)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).Parameters;
-                if (thisFormula == null)
+                var parameters = (IApiReadOnlyCollection<IFormulaParameter>)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).Parameters;
+                if (parameters == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(0);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(thisFormula, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(parameters, session));
             }
             catch (Exception ex)
             {
@@ -83,13 +83,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var thisFormulaIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisFormulaPtr);
                 var session = Transfer.GetSessionBy(thisFormulaIdentifier);
                 // Here the variable holds the AllAppointers collection, not the formula.
-                var thisFormula = (IApiReadOnlyCollection<IFormulaAppointer>)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).AllAppointers;
-                if (thisFormula == null)
+                var appointers = (IApiReadOnlyCollection<IFormulaAppointer>)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).AllAppointers;
+                if (appointers == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(0);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(thisFormula, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(appointers, session));
             }
             catch (Exception ex)
             {
@@ -106,13 +106,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var session = Transfer.GetSessionBy(thisFormulaIdentifier);
                 // Here the variable holds the owning group. A formula without one yields a zero
                 // handle.
-                var thisFormula = (IFormulaGroup)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).OwnerGroup;
-                if (thisFormula == null)
+                var ownerGroup = (IFormulaGroup)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).OwnerGroup;
+                if (ownerGroup == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(0);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(thisFormula, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ownerGroup, session));
             }
             catch (Exception ex)
             {
@@ -255,13 +255,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // Only the operation object is returned, as a session handle. Evaluation is not
                 // awaited here, so this result carries only errors raised before EvaluateAsync
                 // returns.
-                var thisFormula = (IAsyncOperation)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).EvaluateAsync();
-                if (thisFormula == null)
+                var operation = (IAsyncOperation)Transfer.GetFromCache<IFormula>(thisFormulaIdentifier).EvaluateAsync();
+                if (operation == null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(0);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(thisFormula, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(operation, session));
             }
             catch (Exception ex)
             {

@@ -102,13 +102,13 @@ public class EnumDoubleItem
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoubleItemPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoubleItem>(thisIdentifier);
+            var thisItem = Transfer.GetFromCache<IEnumDoubleItem>(thisIdentifier);
 			// The incoming double is handed to the setter unchanged. Any range or duplicate rule
 			// is left to the item's own Value setter, and a rejection there arrives through the
 			// catch.
 			var value = lowLevelValue;
 			
-			thisValue.Value=value;
+			thisItem.Value=value;
 
 
 			
@@ -171,9 +171,9 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
-			var result = thisValue.Contains(value);
+			var result = thisDefinition.Contains(value);
 
 
 			
@@ -199,12 +199,12 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
 			// Text arrives as a native pointer and is turned into a managed string before the
 			// call. Its encoding is set by GetStringByPtr.
 			var description = Transfer.GetStringByPtr(lowLevelDescription);
-			var result = thisValue.Contains(value, description);
+			var result = thisDefinition.Contains(value, description);
 
 
 			
@@ -228,11 +228,11 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
 			var description = Transfer.GetStringByPtr(lowLevelDescription);
 			// A null from AddItem becomes a zero handle, not an error.
-			var result = thisValue.AddItem(value, description);
+			var result = thisDefinition.AddItem(value, description);
 			
 
 
@@ -260,9 +260,9 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
-			var result = thisValue.AddItem(value);
+			var result = thisDefinition.AddItem(value);
 			
 
 
@@ -290,11 +290,11 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
 			// RemoveItem reports through its bool whether anything was removed, and that bool goes
 			// back as a byte like Contains.
-			var result = thisValue.RemoveItem(value);
+			var result = thisDefinition.RemoveItem(value);
 
 
 			
@@ -318,13 +318,13 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			// The owner, contract and item are each resolved from their own handles. They are not
 			// tied here to the session of this definition.
 			var owner = Transfer.TryGetFromCache<IPropertyValueOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelOwner));
 			var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
 			var value = Transfer.TryGetFromCache<IEnumDoubleItem>(Transfer.GetIdentifierByIdentifierPtr(lowLevelValue));
-			var result = thisValue.AssignEnumDoublePropertyValue(owner, contract, value);
+			var result = thisDefinition.AssignEnumDoublePropertyValue(owner, contract, value);
 			
 
 
@@ -356,12 +356,12 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var wideOperation = Transfer.TryGetFromCache<IWideOperation>(Transfer.GetIdentifierByIdentifierPtr(lowLevelWideOperation));
 			var owner = Transfer.TryGetFromCache<IPropertyValueOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelOwner));
 			var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
 			var value = Transfer.TryGetFromCache<IEnumDoubleItem>(Transfer.GetIdentifierByIdentifierPtr(lowLevelValue));
-			thisValue.AssignEnumDoublePropertyValue(wideOperation, owner, contract, value);
+			thisDefinition.AssignEnumDoublePropertyValue(wideOperation, owner, contract, value);
 			
 
 
@@ -390,11 +390,11 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var owner = Transfer.TryGetFromCache<IPropertyValueOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelOwner));
 			var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
 			var data = Transfer.TryGetFromCache<IEnumDoublePropertyValueData>(Transfer.GetIdentifierByIdentifierPtr(lowLevelData));
-			var result = thisValue.AssignEnumDoublePropertyValue(owner, contract, data);
+			var result = thisDefinition.AssignEnumDoublePropertyValue(owner, contract, data);
 			
 
 
@@ -426,9 +426,9 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = Transfer.TryGetFromCache<IEnumDoubleItem>(Transfer.GetIdentifierByIdentifierPtr(lowLevelValue));
-			var result = thisValue.CreateEnumDoublePropertyValueData(value);
+			var result = thisDefinition.CreateEnumDoublePropertyValueData(value);
 			
 
 
@@ -456,10 +456,10 @@ public class EnumDoublePropertyDefinition
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumDoublePropertyDefinitionPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
+            var thisDefinition = Transfer.GetFromCache<IEnumDoublePropertyDefinition>(thisIdentifier);
 			var value = lowLevelValue;
 			var description = Transfer.GetStringByPtr(lowLevelDescription);
-			var result = thisValue.CreateEnumDoublePropertyValueData(value, description);
+			var result = thisDefinition.CreateEnumDoublePropertyValueData(value, description);
 			
 
 
@@ -562,11 +562,11 @@ public class EnumIntItem
         {
             var thisIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisEnumIntItemPtr);
             var session = Transfer.GetSessionBy(thisIdentifier);
-            var thisValue = Transfer.GetFromCache<IEnumIntItem>(thisIdentifier);
+            var thisItem = Transfer.GetFromCache<IEnumIntItem>(thisIdentifier);
 			// The int from native code goes to the setter as is, with no range check here.
 			var value = lowLevelValue;
 			
-			thisValue.Value=value;
+			thisItem.Value=value;
 
 
 			

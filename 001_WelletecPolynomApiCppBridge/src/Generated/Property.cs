@@ -255,11 +255,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var thisProperty = Transfer.GetFromCache<Welletec.Polynom.Api.IProperty>(thisPropertyId);
                 // The argument arrives as its own identifier handle and is decoded the same way as
                 // the receiver's.
-                var lowLevelDataParamId = Transfer.GetIdentifierByIdentifierPtr(lowLevelData);
+                var dataIdentifier = Transfer.GetIdentifierByIdentifierPtr(lowLevelData);
                 // The argument is resolved with TryGetFromCache, not with GetFromCache as the
                 // receiver is, and whatever it yields is passed straight to AssignPropertyValue.
-                var lowLevelDataParam = Transfer.TryGetFromCache<Welletec.Polynom.Api.IPropertyValueData>(lowLevelDataParamId);
-                var methodResult = thisProperty.AssignPropertyValue(lowLevelDataParam);
+                var data = Transfer.TryGetFromCache<Welletec.Polynom.Api.IPropertyValueData>(dataIdentifier);
+                var methodResult = thisProperty.AssignPropertyValue(data);
                 // A null return from the assignment is reported as success with pointer 0.
                 return methodResult == null ? Transfer.WrapResultToIntPtrResultStruct(0) : Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(methodResult, session));
             }

@@ -353,11 +353,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // department and id, in the same positions as the full call. It is equivalent to
                 // the full overload with only a name. Any parameter added to CreateDepartment must
                 // be matched by another null here.
-                var _async__res = __thisInstance.CreateDepartment(name,null,null,null,null,null,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreateDepartment(name,null,null,null,null,null,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -413,11 +413,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 // The two nulls are description and id, so this is CreateRole with a name only.
-                var _async__res = __thisInstance.CreateRole(name,null,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreateRole(name,null,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -503,11 +503,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // The ten nulls stand for description, email, firstname, lastname, im, phone,
                 // photo, additionalInfo, web and id. They keep this call aligned with the
                 // thirteen-argument overload above.
-                var _async__res = __thisInstance.CreateUser(login,password,isWindowsAuthorization,null,null,null,null,null,null,null,null,null,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreateUser(login,password,isWindowsAuthorization,null,null,null,null,null,null,null,null,null,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -581,11 +581,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var login = Transfer.GetStringByPtr(lowLevelLogin);
                 // The ten nulls cover every field after the login, id included, and match the
                 // positions in the full CreateDomainUser call.
-                var _async__res = __thisInstance.CreateDomainUser(login,null,null,null,null,null,null,null,null,null,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreateDomainUser(login,null,null,null,null,null,null,null,null,null,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -659,11 +659,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var iterationsCount = lowLevelIterationsCount;
                 // This is the hash-based CreateUser with the id left null. It differs from the
                 // overload above only in that argument.
-                var _async__res = __thisInstance.CreateUser(login,hash,salt,algorithmCode,iterationsCount,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreateUser(login,hash,salt,algorithmCode,iterationsCount,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -719,11 +719,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var login = Transfer.GetStringByPtr(lowLevelLogin);
                 // The id is null here, which makes this form the same as ImportUserFromDbById
                 // without an id.
-                var _async__res = __thisInstance.ImportUserFromDb(login,null);
-                if (_async__res is null)
+                var result = __thisInstance.ImportUserFromDb(login,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {
@@ -780,11 +780,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 // The three nulls are code, description and id, so only a name is supplied.
-                var _async__res = __thisInstance.CreatePermission(name,null,null,null);
-                if (_async__res is null)
+                var result = __thisInstance.CreatePermission(name,null,null,null);
+                if (result is null)
                     return Transfer.WrapResultToIntPtrResultStruct(0);
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(_async__res, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(result, session));
             }
             catch(Exception __exception)
             {

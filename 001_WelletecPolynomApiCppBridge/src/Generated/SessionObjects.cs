@@ -395,8 +395,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CheckModified();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CheckModified();
                 // The bool result crosses as a single byte from GetByteBy, carried in the byte
                 // result struct. Native code must read it as a byte result, not as a pointer or an
                 // int.
@@ -422,13 +422,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // The cast from int does no range check. C# enum casts accept any int, including
                 // numbers that name no KnownConceptKind member, so the native side must use the
                 // same numbering as the managed enum. What an undefined value does is left to
                 // GetKnownConcept.
                 var conceptKind = (KnownConceptKind)lowLevelConceptKind;
-                var ret = objForSend.GetKnownConcept(conceptKind);
+                var ret = sessionObjects.GetKnownConcept(conceptKind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -448,12 +448,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // This is an unchecked int-to-enum cast, with the same rule as for the concept
                 // kind: the native value must follow the managed numbering of
                 // KnownPropertyDefinitionKind.
                 var definitionKind = (KnownPropertyDefinitionKind)lowLevelDefinitionKind;
-                var ret = objForSend.GetKnownPropertyDefinition(definitionKind);
+                var ret = sessionObjects.GetKnownPropertyDefinition(definitionKind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -473,11 +473,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // This is an unchecked cast into KnownLinkDefinitionKind. Values outside the
                 // enum's members are not rejected here.
                 var linkKind = (KnownLinkDefinitionKind)lowLevelLinkKind;
-                var ret = objForSend.GetKnownLinkDefinition(linkKind);
+                var ret = sessionObjects.GetKnownLinkDefinition(linkKind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -497,11 +497,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // This is an unchecked cast into KnownRoleKind, with the same numbering rule as
                 // the other known-kind lookups.
                 var roleKind = (KnownRoleKind)lowLevelRoleKind;
-                var ret = objForSend.GetKnownRole(roleKind);
+                var ret = sessionObjects.GetKnownRole(roleKind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -521,11 +521,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // This is an unchecked cast into KnownPermissionKind, with the same numbering rule
                 // as the other known-kind lookups.
                 var permissionKind = (KnownPermissionKind)lowLevelPermissionKind;
-                var ret = objForSend.GetKnownPermission(permissionKind);
+                var ret = sessionObjects.GetKnownPermission(permissionKind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -546,12 +546,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var location = Transfer.GetStringByPtr(lowLevelLocation);
                 // LocateOptions is cast from int without a check. Any int passes through to Locate
                 // as given.
                 var options = (LocateOptions)lowLevelOptions;
-                var ret = objForSend.Locate(location, options);
+                var ret = sessionObjects.Locate(location, options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -572,9 +572,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var location = Transfer.GetStringByPtr(lowLevelLocation);
-                var ret = objForSend.Locate(location);
+                var ret = sessionObjects.Locate(location);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -595,10 +595,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var locationA = Transfer.GetStringByPtr(lowLevelLocationA);
                 var locationB = Transfer.GetStringByPtr(lowLevelLocationB);
-                var ret = objForSend.CompareLocations(locationA, locationB);
+                var ret = sessionObjects.CompareLocations(locationA, locationB);
                 // The comparison value is forwarded unchanged as an int. The bridge does not
                 // normalise its sign or magnitude.
                 return Transfer.WrapResultToIntResultStruct(ret);
@@ -621,7 +621,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // All locations arrive behind one native pointer, which is decoded into an
                 // enumerable of strings.
                 var locations = Transfer.GetEnumerableOfStringsBy(lowLevelLocations);
@@ -629,7 +629,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var options = (LocateOptions)lowLevelOptions;
                 // The located objects are converted as one collection against the receiver's
                 // session. The native side gets a single pointer for the whole set.
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(objForSend.LocateObjects(locations, options), s));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(sessionObjects.LocateObjects(locations, options), s));
             }
             catch (Exception ex)
             {
@@ -647,9 +647,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var locations = Transfer.GetEnumerableOfStringsBy(lowLevelLocations);
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(objForSend.LocateObjects(locations), s));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(sessionObjects.LocateObjects(locations), s));
             }
             catch (Exception ex)
             {
@@ -667,9 +667,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var location = Transfer.GetStringByPtr(lowLevelLocation);
-                var ret = objForSend.IsValidLocation(location);
+                var ret = sessionObjects.IsValidLocation(location);
                 return Transfer.WrapResultToByteResultStruct(Transfer.GetByteBy(ret));
             }
             catch (Exception ex)
@@ -689,9 +689,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var location = Transfer.GetStringByPtr(lowLevelLocation);
-                var ret = objForSend.RepairLocation(location);
+                var ret = sessionObjects.RepairLocation(location);
                 // Unlike object results, the repaired location is converted with the one-argument
                 // GetPtrBy and no session.
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret));
@@ -712,14 +712,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // The id is read as a non-nullable Guid here. The Create methods read their
                 // optional ids as nullable Guids.
                 var objectId = Transfer.GetGuidByPtr(lowLevelObjectId);
                 // Get is called with IAbleToHaveId as the type argument. Whatever the lookup
                 // returns for an id it does not know, a null result reaches the native side as a
                 // zero pointer, not as an error.
-                var ret = objForSend.Get<IAbleToHaveId>(objectId);
+                var ret = sessionObjects.Get<IAbleToHaveId>(objectId);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -741,9 +741,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var objectIdenitifier = Transfer.GetApiObjectIdentifierBy(lowLevelObjectIdenitifier);
-                var ret = objForSend.Get<IApiObject>(objectIdenitifier);
+                var ret = sessionObjects.Get<IApiObject>(objectIdenitifier);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -764,9 +764,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var objectIdentifier = Transfer.GetApiObjectIdentifierBy(lowLevelObjectIdentifier);
-                var ret = objForSend.Get(objectIdentifier);
+                var ret = sessionObjects.Get(objectIdentifier);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -787,9 +787,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var absoluteCode = Transfer.GetStringByPtr(lowLevelAbsoluteCode);
-                var ret = objForSend.Get<IAbsoluteCodeableApiObject>(absoluteCode);
+                var ret = sessionObjects.Get<IAbsoluteCodeableApiObject>(absoluteCode);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -810,9 +810,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var code = Transfer.GetStringByPtr(lowLevelCode);
-                var ret = objForSend.GetByCode<ICodeableApiObject>(code);
+                var ret = sessionObjects.GetByCode<ICodeableApiObject>(code);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -833,9 +833,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var uniqueId = Transfer.GetStringByPtr(lowLevelUniqueId);
-                var ret = objForSend.GetByUniqueId(uniqueId);
+                var ret = sessionObjects.GetByUniqueId(uniqueId);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -856,9 +856,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var searchText = Transfer.GetStringByPtr(lowLevelSearchText);
-                var ret = objForSend.Search(searchText);
+                var ret = sessionObjects.Search(searchText);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -879,8 +879,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                objForSend.Refresh();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                sessionObjects.Refresh();
                 // Void members still return a result pointer so that a failure inside Refresh can
                 // reach the native side. The caller has to check it even though it carries no
                 // value.
@@ -904,7 +904,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 // The icon code is an int on both sides and is forwarded unchanged.
                 var iconCode = lowLevelIconCode;
@@ -916,7 +916,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var storageType = (ObjectStorageType)lowLevelStorageType;
                 var documentCatalogId = Transfer.GetNullableGuidByPtr(lowLevelDocumentCatalogId);
                 var viewpointCatalogId = Transfer.GetNullableGuidByPtr(lowLevelViewpointCatalogId);
-                var ret = objForSend.CreateReference(name, iconCode, id, storageType, documentCatalogId, viewpointCatalogId);
+                var ret = sessionObjects.CreateReference(name, iconCode, id, storageType, documentCatalogId, viewpointCatalogId);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -937,9 +937,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateReference(name);
+                var ret = sessionObjects.CreateReference(name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -960,7 +960,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // The intersection type is cast from a byte without a check.
                 var intersectionType = (IntersectionType)lowLevelIntersectionType;
                 // The child conditions arrive behind one pointer and are decoded as a collection
@@ -968,7 +968,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var conditions = Transfer.GetCollectionOfApiObjectsBy<ICondition>(lowLevelConditions);
                 var id = Transfer.GetNullableGuidByPtr(lowLevelId);
                 var storageType = (ObjectStorageType)lowLevelStorageType;
-                var ret = objForSend.CreateComplexCondition(intersectionType, conditions, id, storageType);
+                var ret = sessionObjects.CreateComplexCondition(intersectionType, conditions, id, storageType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -988,9 +988,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var intersectionType = (IntersectionType)lowLevelIntersectionType;
-                var ret = objForSend.CreateComplexCondition(intersectionType);
+                var ret = sessionObjects.CreateComplexCondition(intersectionType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1011,7 +1011,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 var code = Transfer.GetStringByPtr(lowLevelCode);
                 // The super concept arrives as an object handle and is resolved with
@@ -1021,7 +1021,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var description = Transfer.GetStringByPtr(lowLevelDescription);
                 var id = Transfer.GetNullableGuidByPtr(lowLevelId);
                 var storageType = (ObjectStorageType)lowLevelStorageType;
-                var ret = objForSend.CreateConcept(name, code, superConcept, description, id, storageType);
+                var ret = sessionObjects.CreateConcept(name, code, superConcept, description, id, storageType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1041,9 +1041,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateConcept(name);
+                var ret = sessionObjects.CreateConcept(name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1063,10 +1063,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // ClassificationTreeOptions is cast without a check. Any int is forwarded.
                 var options = (ClassificationTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateClassificationTree(options);
+                var ret = sessionObjects.CreateClassificationTree(options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1086,8 +1086,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateClassificationTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateClassificationTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1107,10 +1107,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // FormulaTreeOptions is cast without a check.
                 var options = (FormulaTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateFormulaTree(options);
+                var ret = sessionObjects.CreateFormulaTree(options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1130,8 +1130,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateFormulaTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateFormulaTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1151,10 +1151,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // ConceptClassificationTreeOptions is cast without a check.
                 var options = (ConceptClassificationTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateConceptClassificationTree(options);
+                var ret = sessionObjects.CreateConceptClassificationTree(options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1174,8 +1174,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateConceptClassificationTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateConceptClassificationTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1196,7 +1196,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // The scopes arrive behind one pointer and are decoded as a collection of
                 // IPropertyOwnerScope.
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
@@ -1206,7 +1206,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // The multiplicities arrive behind one pointer and are decoded by GetSetOfEnumsBy
                 // into a set of LinkEndMultiplicity.
                 var showMultiplicities = Transfer.GetSetOfEnumsBy<LinkEndMultiplicity>(lowLevelShowMultiplicities);
-                var ret = objForSend.CreateLinkableEndsTree(scopes, options, showMultiplicities);
+                var ret = sessionObjects.CreateLinkableEndsTree(scopes, options, showMultiplicities);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1226,9 +1226,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
-                var ret = objForSend.CreateLinkableEndsTree(scopes);
+                var ret = sessionObjects.CreateLinkableEndsTree(scopes);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1249,12 +1249,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
                 var linkDefinitionEnds = Transfer.GetCollectionOfApiObjectsBy<ILinkDefinitionEnd>(lowLevelLinkDefinitionEnds);
                 // ElementLinksTreeOptions is cast from int without a check.
                 var options = (ElementLinksTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateLinksTree(scopes, linkDefinitionEnds, options);
+                var ret = sessionObjects.CreateLinksTree(scopes, linkDefinitionEnds, options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1274,9 +1274,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
-                var ret = objForSend.CreateLinksTree(scopes);
+                var ret = sessionObjects.CreateLinksTree(scopes);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1296,12 +1296,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // The owners are decoded as a collection of IPropertyOwner before the name string
                 // is read.
                 var owners = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwner>(lowLevelOwners);
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateNamedPropertyOwnerScope(owners, name);
+                var ret = sessionObjects.CreateNamedPropertyOwnerScope(owners, name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1321,9 +1321,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var owners = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwner>(lowLevelOwners);
-                var ret = objForSend.CreateNamedPropertyOwnerScope(owners);
+                var ret = sessionObjects.CreateNamedPropertyOwnerScope(owners);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1344,10 +1344,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scope = Transfer.TryGetFromCache<IPropertyOwnerScope>(Transfer.GetIdentifierByIdentifierPtr(lowLevelScope));
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateNamedPropertyOwnerScope(scope, name);
+                var ret = sessionObjects.CreateNamedPropertyOwnerScope(scope, name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1367,9 +1367,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scope = Transfer.TryGetFromCache<IPropertyOwnerScope>(Transfer.GetIdentifierByIdentifierPtr(lowLevelScope));
-                var ret = objForSend.CreateNamedPropertyOwnerScope(scope);
+                var ret = sessionObjects.CreateNamedPropertyOwnerScope(scope);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1390,12 +1390,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var options = (LinkDefClassificationTreeOptions)lowLevelOptions;
                 // The multiplicities are decoded by GetSetOfEnumsBy into a set of
                 // LinkEndMultiplicity, as in CreateLinkableEndsTree.
                 var showMultiplicities = Transfer.GetSetOfEnumsBy<LinkEndMultiplicity>(lowLevelShowMultiplicities);
-                var ret = objForSend.CreateLinkDefClassificationTree(options, showMultiplicities);
+                var ret = sessionObjects.CreateLinkDefClassificationTree(options, showMultiplicities);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1415,8 +1415,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateLinkDefClassificationTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateLinkDefClassificationTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1436,8 +1436,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateMeasureClassificationTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateMeasureClassificationTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1458,13 +1458,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 var code = Transfer.GetStringByPtr(lowLevelCode);
                 var description = Transfer.GetStringByPtr(lowLevelDescription);
                 var id = Transfer.GetNullableGuidByPtr(lowLevelId);
                 var storageType = (ObjectStorageType)lowLevelStorageType;
-                var ret = objForSend.CreateMeasureEntity(name, code, description, id, storageType);
+                var ret = sessionObjects.CreateMeasureEntity(name, code, description, id, storageType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1484,9 +1484,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateMeasureEntity(name);
+                var ret = sessionObjects.CreateMeasureEntity(name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1506,10 +1506,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
                 var options = (ClassificationTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateScopeClassificationTree(scopes, options);
+                var ret = sessionObjects.CreateScopeClassificationTree(scopes, options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1529,9 +1529,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var scopes = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwnerScope>(lowLevelScopes);
-                var ret = objForSend.CreateScopeClassificationTree(scopes);
+                var ret = sessionObjects.CreateScopeClassificationTree(scopes);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1552,11 +1552,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var kind = (ScopeTreeKind)lowLevelKind;
                 var linkDefinitionEnd = Transfer.TryGetFromCache<ILinkDefinitionEnd>(Transfer.GetIdentifierByIdentifierPtr(lowLevelLinkDefinitionEnd));
                 var options = (ScopeTreeOptions)lowLevelOptions;
-                var ret = objForSend.CreateScopeTree(kind, linkDefinitionEnd, options);
+                var ret = sessionObjects.CreateScopeTree(kind, linkDefinitionEnd, options);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1576,10 +1576,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // ScopeTreeKind is cast from int without a check.
                 var kind = (ScopeTreeKind)lowLevelKind;
-                var ret = objForSend.CreateScopeTree(kind);
+                var ret = sessionObjects.CreateScopeTree(kind);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1599,8 +1599,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateSecurityTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateSecurityTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1620,8 +1620,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateEventLogTree();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateEventLogTree();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1643,7 +1643,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
                 var definition = Transfer.TryGetFromCache<IPropertyDefinition>(Transfer.GetIdentifierByIdentifierPtr(lowLevelDefinition));
                 // Operation stays a plain int. This CreateSimpleCondition overload takes it
@@ -1655,7 +1655,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var options = lowLevelOptions;
                 var id = Transfer.GetNullableGuidByPtr(lowLevelId);
                 var storageType = (ObjectStorageType)lowLevelStorageType;
-                var ret = objForSend.CreateSimpleCondition(contract, definition, operation, data, linkDefinitionEnd, options, id, storageType);
+                var ret = sessionObjects.CreateSimpleCondition(contract, definition, operation, data, linkDefinitionEnd, options, id, storageType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1676,12 +1676,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var contract = Transfer.TryGetFromCache<IContract>(Transfer.GetIdentifierByIdentifierPtr(lowLevelContract));
                 var definition = Transfer.TryGetFromCache<IPropertyDefinition>(Transfer.GetIdentifierByIdentifierPtr(lowLevelDefinition));
                 var operation = lowLevelOperation;
                 var data = Transfer.TryGetFromCache<IPropertyValueData>(Transfer.GetIdentifierByIdentifierPtr(lowLevelData));
-                var ret = objForSend.CreateSimpleCondition(contract, definition, operation, data);
+                var ret = sessionObjects.CreateSimpleCondition(contract, definition, operation, data);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1702,7 +1702,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var searchConditionTargetQualifier = Transfer.TryGetFromCache<ISearchConditionTargetQualifier>(Transfer.GetIdentifierByIdentifierPtr(lowLevelSearchConditionTargetQualifier));
                 // Operation is forwarded as a plain int, and options below is too. Neither is cast
                 // to an enum.
@@ -1711,7 +1711,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var options = lowLevelOptions;
                 var id = Transfer.GetNullableGuidByPtr(lowLevelId);
                 var storageType = (ObjectStorageType)lowLevelStorageType;
-                var ret = objForSend.CreateSimpleCondition(searchConditionTargetQualifier, operation, data, options, id, storageType);
+                var ret = sessionObjects.CreateSimpleCondition(searchConditionTargetQualifier, operation, data, options, id, storageType);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1732,11 +1732,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var searchConditionTargetQualifier = Transfer.TryGetFromCache<ISearchConditionTargetQualifier>(Transfer.GetIdentifierByIdentifierPtr(lowLevelSearchConditionTargetQualifier));
                 var operation = lowLevelOperation;
                 var data = Transfer.TryGetFromCache<IPropertyValueData>(Transfer.GetIdentifierByIdentifierPtr(lowLevelData));
-                var ret = objForSend.CreateSimpleCondition(searchConditionTargetQualifier, operation, data);
+                var ret = sessionObjects.CreateSimpleCondition(searchConditionTargetQualifier, operation, data);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1756,8 +1756,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.StartTransaction();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.StartTransaction();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1778,8 +1778,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.GetActiveTransaction();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.GetActiveTransaction();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1799,10 +1799,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 // ScopeTreeOptions is cast from int without a check.
                 var options = (ScopeTreeOptions)lowLevelOptions;
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(objForSend.GetScopeTrees(options), s));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrByCollectionOfApiObjects(sessionObjects.GetScopeTrees(options), s));
             }
             catch (Exception ex)
             {
@@ -1820,8 +1820,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.CreateWideOperation();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.CreateWideOperation();
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1842,9 +1842,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var location = Transfer.GetStringByPtr(lowLevelLocation);
-                var ret = objForSend.SplitTcsLocation(location);
+                var ret = sessionObjects.SplitTcsLocation(location);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret));
             }
             catch (Exception ex)
@@ -1864,12 +1864,12 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var propertyOwners = Transfer.GetCollectionOfApiObjectsBy<IPropertyOwner>(lowLevelPropertyOwners);
                 var propertyQualifiers = Transfer.GetCollectionOfApiObjectsBy<IPropertyQualifier>(lowLevelPropertyQualifiers);
                 // The whole result of GetPropertyValues is converted in one GetPtrBy call against
                 // the receiver's session.
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(objForSend.GetPropertyValues(propertyOwners, propertyQualifiers), s));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(sessionObjects.GetPropertyValues(propertyOwners, propertyQualifiers), s));
             }
             catch (Exception ex)
             {
@@ -1888,10 +1888,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var propertyOwner = Transfer.TryGetFromCache<IPropertyOwner>(Transfer.GetIdentifierByIdentifierPtr(lowLevelPropertyOwner));
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                return Transfer.WrapResultToByteResultStruct(Transfer.GetByteBy(objForSend.CheckSimilarName(propertyOwner, name)));
+                return Transfer.WrapResultToByteResultStruct(Transfer.GetByteBy(sessionObjects.CheckSimilarName(propertyOwner, name)));
             }
             catch (Exception ex)
             {
@@ -1910,8 +1910,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                objForSend.PrepareSubscribe();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                sessionObjects.PrepareSubscribe();
                 return Transfer.GetVoidResult();
             }
             catch (Exception ex)
@@ -1931,8 +1931,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                objForSend.CompleteSubscribe();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                sessionObjects.CompleteSubscribe();
                 return Transfer.GetVoidResult();
             }
             catch (Exception ex)
@@ -1952,10 +1952,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var linkDefinitionEnd = Transfer.TryGetFromCache<ILinkDefinitionEnd>(Transfer.GetIdentifierByIdentifierPtr(lowLevelLinkDefinitionEnd));
                 var element = Transfer.TryGetFromCache<IElement>(Transfer.GetIdentifierByIdentifierPtr(lowLevelElement));
-                var ret = objForSend.CreateCompatibilityCondition(linkDefinitionEnd, element);
+                var ret = sessionObjects.CreateCompatibilityCondition(linkDefinitionEnd, element);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1975,9 +1975,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var linkDefinitionEnd = Transfer.TryGetFromCache<ILinkDefinitionEnd>(Transfer.GetIdentifierByIdentifierPtr(lowLevelLinkDefinitionEnd));
-                var ret = objForSend.CreateCompatibilityCondition(linkDefinitionEnd);
+                var ret = sessionObjects.CreateCompatibilityCondition(linkDefinitionEnd);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -1997,10 +1997,10 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
                 var code = Transfer.GetStringByPtr(lowLevelCode);
-                var ret = objForSend.CreateRestrictedList(name, code);
+                var ret = sessionObjects.CreateRestrictedList(name, code);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -2020,9 +2020,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
                 var name = Transfer.GetStringByPtr(lowLevelName);
-                var ret = objForSend.CreateRestrictedList(name);
+                var ret = sessionObjects.CreateRestrictedList(name);
                 if (ret is null) return Transfer.WrapResultToIntPtrResultStruct(0);
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret, s));
             }
@@ -2043,8 +2043,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var idf = Transfer.GetIdentifierByIdentifierPtr(thisSessionObjectsPtr);
                 var s = Transfer.GetSessionBy(idf);
-                var objForSend = Transfer.GetFromCache<ISessionObjects>(idf);
-                var ret = objForSend.ExportMeasurementsToXml();
+                var sessionObjects = Transfer.GetFromCache<ISessionObjects>(idf);
+                var ret = sessionObjects.ExportMeasurementsToXml();
                 return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(ret));
             }
             catch (Exception ex)

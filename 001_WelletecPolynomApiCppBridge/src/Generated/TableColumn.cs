@@ -46,8 +46,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var currentTableColumn = Transfer.GetFromCache<ITableColumn>(currentTableColumnId);
                 // Casting an int to an enum in C# does not check that the value is defined, so any
                 // integer from native code is accepted and assigned as is.
-                var valueFromCacheOrNull = ( OrderType)lowLevelValue;
-                currentTableColumn.OrderType = valueFromCacheOrNull;
+                var orderType = ( OrderType)lowLevelValue;
+                currentTableColumn.OrderType = orderType;
                 return Transfer.GetVoidResult();
             }
             catch (Exception exc)
@@ -135,8 +135,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var currentTableColumn = Transfer.GetFromCache<ITableColumn>(currentTableColumnId);
                 // The native string is converted to a managed string before assignment; no check
                 // of the filter text is made here.
-                var valueFromCacheOrNull = Transfer.GetStringByPtr(lowLevelValue);
-                currentTableColumn.Filter = valueFromCacheOrNull;
+                var filter = Transfer.GetStringByPtr(lowLevelValue);
+                currentTableColumn.Filter = filter;
                 return Transfer.GetVoidResult();
             }
             catch (Exception exc)
@@ -179,8 +179,8 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var currentTableColumn = Transfer.GetFromCache<ITableColumn>(currentTableColumnId);
                 // As in the constraint scope setter, the looked-up value is assigned without a
                 // null check, so a lookup that yields null sets FilterValue to null.
-                var valueFromCacheOrNull = Transfer.TryGetFromCache<IPropertyValue>(Transfer.GetIdentifierByIdentifierPtr(lowLevelValue));
-                currentTableColumn.FilterValue = valueFromCacheOrNull;
+                var filterValue = Transfer.TryGetFromCache<IPropertyValue>(Transfer.GetIdentifierByIdentifierPtr(lowLevelValue));
+                currentTableColumn.FilterValue = filterValue;
                 return Transfer.GetVoidResult();
             }
             catch (Exception exc)

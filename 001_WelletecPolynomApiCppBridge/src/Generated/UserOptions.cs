@@ -69,14 +69,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 // Steps run in a fixed order: lookup, conversion, then assignment as the last
                 // step. A failure in any earlier step leaves the stored option unchanged.
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
                 // This is the only line that changes state. Anything added after it runs once the
                 // option has already changed, so an exception there would report failure for a
                 // change that was made.
-                value.ViewApplicableOnly = v;
+                userOptions.ViewApplicableOnly = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -120,11 +120,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ObjectsAutoSave = v;
+                userOptions.ObjectsAutoSave = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -161,11 +161,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspAutoConjuration = v;
+                userOptions.IspAutoConjuration = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -202,11 +202,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspAutoDimensionByGeometry = v;
+                userOptions.IspAutoDimensionByGeometry = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -243,11 +243,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspChangeMaterialMsg = v;
+                userOptions.IspChangeMaterialMsg = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -284,11 +284,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspRestoreSelect = v;
+                userOptions.IspRestoreSelect = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -325,11 +325,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspPosLeader3D = v;
+                userOptions.IspPosLeader3D = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -366,11 +366,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspCreateSpcObject = v;
+                userOptions.IspCreateSpcObject = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -407,11 +407,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspEditSpcObject = v;
+                userOptions.IspEditSpcObject = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -448,11 +448,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspOpenAutoSize = v;
+                userOptions.IspOpenAutoSize = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -489,11 +489,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.IspSpcRefresh = v;
+                userOptions.IspSpcRefresh = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -530,11 +530,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.OpenAllPartSizes = v;
+                userOptions.OpenAllPartSizes = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -580,13 +580,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // Conversion happens before the assignment, so a pointer that cannot be read fails
                 // here with the old location still in place.
-                var v = Transfer.GetStringByPtr(lowLevelValue);
+                var value = Transfer.GetStringByPtr(lowLevelValue);
 
-                value.IspStartUpLocation = v;
+                userOptions.IspStartUpLocation = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -623,11 +623,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetStringByPtr(lowLevelValue);
+                var value = Transfer.GetStringByPtr(lowLevelValue);
 
-                value.ImStartUpLocation = v;
+                userOptions.ImStartUpLocation = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -668,13 +668,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // The byte is converted with GetBoolBy, as in the other flag setters, so native
                 // code must pass the same flag encoding here.
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ImSelectionMethod = v;
+                userOptions.ImSelectionMethod = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -719,13 +719,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // A plain copy with no conversion. Any limit on the value is left to the property
                 // itself.
-                var v = lowLevelValue;
+                var value = lowLevelValue;
 
-                value.ImLastSelectedMaxCount = v;
+                userOptions.ImLastSelectedMaxCount = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -762,11 +762,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ImDensityCheck = v;
+                userOptions.ImDensityCheck = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -803,11 +803,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ImHatchCheck = v;
+                userOptions.ImHatchCheck = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -844,11 +844,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ImLockStampEditing = v;
+                userOptions.ImLockStampEditing = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -885,11 +885,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ImShowMainWindow = v;
+                userOptions.ImShowMainWindow = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -935,14 +935,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // A C# enum cast never validates the value. For example, passing 7 produces
                 // (ApplyColor)7 whether or not a member has that value, and the getter would later
                 // return 7 unchanged.
-                var v = (ApplyColor)(lowLevelValue);
+                var value = (ApplyColor)(lowLevelValue);
 
-                value.ImApplyColor = v;
+                userOptions.ImApplyColor = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -982,13 +982,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // Unchecked cast as in ImApplyColor. An out-of-range int is stored as is unless
                 // the property rejects it.
-                var v = (ColorTheme)(lowLevelValue);
+                var value = (ColorTheme)(lowLevelValue);
 
-                value.ClientColorTheme = v;
+                userOptions.ClientColorTheme = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -1028,13 +1028,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // Unchecked enum cast. The integer numbering of ColorHighlight must match what
                 // native code sends.
-                var v = (ColorHighlight)(lowLevelValue);
+                var value = (ColorHighlight)(lowLevelValue);
 
-                value.ClientColorHighlight = v;
+                userOptions.ClientColorHighlight = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -1074,13 +1074,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // Unchecked enum cast. The integer numbering of GroupDisplayMode must match what
                 // native code sends.
-                var v = (GroupDisplayMode)(lowLevelValue);
+                var value = (GroupDisplayMode)(lowLevelValue);
 
-                value.DefaultGroupDisplayMode = v;
+                userOptions.DefaultGroupDisplayMode = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -1123,11 +1123,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = lowLevelValue;
+                var value = lowLevelValue;
 
-                value.FastSearchStartSymbolsCount = v;
+                userOptions.FastSearchStartSymbolsCount = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -1154,17 +1154,17 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 // The property is read once into a local so the null check and the wrapping below
                 // both use the same value.
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).FavoritesCatalog;
+                var favoritesCatalog = Transfer.GetFromCache<IUserOptions>(myIdentifier).FavoritesCatalog;
 
                 // A null property is reported as a successful result holding a zero pointer, not
                 // as an error. Native callers must check the pointer as well as the result status.
-                if (Struct is null)
+                if (favoritesCatalog is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
                 // Only non-null objects are passed to GetPtrBy.
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(favoritesCatalog, session));
             }
             catch (Exception ex)
             {
@@ -1185,14 +1185,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).Recent;
+                var recent = Transfer.GetFromCache<IUserOptions>(myIdentifier).Recent;
 
-                if (Struct is null)
+                if (recent is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(recent, session));
             }
             catch (Exception ex)
             {
@@ -1212,14 +1212,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).StoredConditions;
+                var storedConditions = Transfer.GetFromCache<IUserOptions>(myIdentifier).StoredConditions;
 
-                if (Struct is null)
+                if (storedConditions is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(storedConditions, session));
             }
             catch (Exception ex)
             {
@@ -1239,14 +1239,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).AdditionalUserOptions;
+                var additionalUserOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier).AdditionalUserOptions;
 
-                if (Struct is null)
+                if (additionalUserOptions is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(additionalUserOptions, session));
             }
             catch (Exception ex)
             {
@@ -1266,14 +1266,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).UserNotificationOptions;
+                var userNotificationOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier).UserNotificationOptions;
 
-                if (Struct is null)
+                if (userNotificationOptions is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(userNotificationOptions, session));
             }
             catch (Exception ex)
             {
@@ -1293,14 +1293,14 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var Struct = Transfer.GetFromCache<IUserOptions>(myIdentifier).RestrictedListUserOptions;
+                var restrictedListUserOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier).RestrictedListUserOptions;
 
-                if (Struct is null)
+                if (restrictedListUserOptions is null)
                 {
                     return Transfer.WrapResultToIntPtrResultStruct(IntPtr.Zero);
                 }
 
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(Struct, session));
+                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy(restrictedListUserOptions, session));
             }
             catch (Exception ex)
             {
@@ -1341,11 +1341,11 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
-                var v = Transfer.GetBoolBy(lowLevelValue);
+                var value = Transfer.GetBoolBy(lowLevelValue);
 
-                value.ViewGroupsWithElementsOnly = v;
+                userOptions.ViewGroupsWithElementsOnly = value;
 
                 return Transfer.GetVoidResult();
             }
@@ -1371,13 +1371,13 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // The options arrive as an int and are cast without validation, so any integer,
                 // including combinations no member names, reaches GetFavoritesTree unchanged.
-                var v = (FavoritesTreeOptions)(lowLevelOptions);
+                var value = (FavoritesTreeOptions)(lowLevelOptions);
 
-                var __Result = value.GetFavoritesTree(v);
+                var __Result = userOptions.GetFavoritesTree(value);
 
                 // A null tree comes back as a zero pointer in a success result, the same
                 // convention as the object getters.
@@ -1436,7 +1436,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // The argument is looked up with TryGetFromCache, while the options object itself
                 // uses GetFromCache. Whatever TryGetFromCache yields is handed to PushRecent with
@@ -1445,7 +1445,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 // Any exception from PushRecent is caught below and returned as a void-result
                 // error.
-                value.PushRecent(abletobeRecent);
+                userOptions.PushRecent(abletobeRecent);
 
                 return Transfer.GetVoidResult();
             }
@@ -1469,7 +1469,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 var myIdentifier = Transfer.GetIdentifierByIdentifierPtr(thisUserOptionsPtr);
                 Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // Resolved the same way as in UserOptions_PushRecent and passed on without a null
                 // check here.
@@ -1477,7 +1477,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 // The bool result is converted with GetByteBy for the same non-blittable reason as
                 // the flag getters.
-                return Transfer.WrapResultToByteResultStruct(Transfer.GetByteBy(value.RemoveRecent(abletobeRecent)));
+                return Transfer.WrapResultToByteResultStruct(Transfer.GetByteBy(userOptions.RemoveRecent(abletobeRecent)));
             }
             catch (Exception ex)
             {
@@ -1502,7 +1502,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
                 // The session is kept because the created object is wrapped with it below.
                 var session = Transfer.GetSessionBy(myIdentifier);
 
-                var value = Transfer.GetFromCache<IUserOptions>(myIdentifier);
+                var userOptions = Transfer.GetFromCache<IUserOptions>(myIdentifier);
 
                 // The name is read before either handle is resolved. If it cannot be read, nothing
                 // else is looked up and nothing is created.
@@ -1516,7 +1516,7 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
 
                 // Creation is the only state-changing step and runs only after all three arguments
                 // have been converted.
-                var __Result = value.CreateStoredCondition(name, complexCondition, ownerScope);
+                var __Result = userOptions.CreateStoredCondition(name, complexCondition, ownerScope);
 
                 // A null result is returned as a zero pointer with success status, as with the
                 // object getters, so callers must check the pointer too.
