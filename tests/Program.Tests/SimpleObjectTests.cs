@@ -131,6 +131,25 @@ public class SimpleObjectTests
         Assert.Throws<DuplicatedItemException>(() => sorted.Add(1));
     }
 
+    // An insertion index may name the last item, an absent id is not removed, and an empty
+    // collection's binary form reads back as an empty collection.
+    [Fact]
+    public void CollectionInsertsRemovesAndReadsItsEdges()
+    {
+        var objects = new SimpleObjectCollection();
+        foreach (var id in new[] { "a", "b", "c" })
+            objects.Add(new SimpleObject(id, "Part"));
+        objects.Insert(2, new SimpleObject("d", "Part"));
+        Assert.Equal(["a", "b", "d", "c"], objects.Select(o => o.Id));
+
+        ISimpleObjectCollection com = objects;
+        Assert.False(com.Remove("zzz"));
+        Assert.False(com.Remove(new SimpleObject("zzz", "Part")));
+
+        objects.Deserialize(new SimpleObjectCollection().Serialize(SerializationFormat.Binary));
+        Assert.Empty(objects);
+    }
+
     [Fact]
     public void BadDataGivesFormatExceptionWithTheResourceText()
     {

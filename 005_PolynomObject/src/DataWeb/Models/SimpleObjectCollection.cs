@@ -147,11 +147,11 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
     }
 
     /// <summary>
-    /// An absent id makes the indexer throw ArgumentOutOfRangeException instead of returning false.
+    /// An absent id returns false, as Remove(String) does.
     /// </summary>
-    bool ISimpleObjectCollection.Remove(ISimpleObject obj) => Remove(this[obj.Id]);
+    bool ISimpleObjectCollection.Remove(ISimpleObject obj) => Remove(obj.Id);
 
-    bool ISimpleObjectCollection.Remove(string id) => Remove(this[id]);
+    bool ISimpleObjectCollection.Remove(string id) => Remove(id);
 
     object ISimpleObjectCollection.Serialize(SerializationFormat format) => Serialize(format);
 
@@ -229,12 +229,10 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
 
         if (data is byte[] b)
         {
-            // An empty byte array is rejected, even though ToByteArray returns one for an empty
-            // collection.
-            if (b.Length == 0)
-                throw new ArgumentNullException(nameof(data));
-
-            Parse(b);
+            // An empty byte array, which ToByteArray returns for an empty collection, leaves the
+            // collection empty.
+            if (b.Length > 0)
+                Parse(b);
             return;
         }
 
@@ -298,12 +296,12 @@ public class SimpleObjectCollection : ProtectedObservableCollection<SimpleObject
         if (Contains(item) && Count == 1)
             return;
 
-        // Negative indexes go to the front. An index at or beyond Count - 1 appends. With 5 items,
-        // index 3 gives 3, and index 4 gives 5.
+        // Negative indexes go to the front. An index at or beyond Count appends. With 5 items,
+        // index 4 gives 4, and index 5 gives 5.
         var pos = Count;
         if (index < 0)
             pos = 0;
-        else if (index < Count - 1)
+        else if (index < Count)
             pos = index;
 
         if (Contains(item))
