@@ -107,6 +107,10 @@ public static unsafe class Exports
     public static readonly delegate* unmanaged<nint, nint> DataPatch_Get_ProductVersion = &G.DataPatch.DataPatch_Get_ProductVersion;
     public static readonly delegate* unmanaged<nint, nint> ApiReadOnlyCollection_GetCount = &M.ApiReadOnlyCollection.ApiReadOnlyCollection_GetCount;
     public static readonly delegate* unmanaged<nint, int, int, nint> ApiReadOnlyCollection_GetRange = &M.ApiReadOnlyCollection.ApiReadOnlyCollection_GetRange;
+    public static readonly delegate* unmanaged<nint, nint> SessionObjects_Get_EventLogRoot = &G.SessionObjects.SessionObjects_Get_EventLogRoot;
+    public static readonly delegate* unmanaged<nint, nint, byte, nint, nint> EventLogRoot_AddRecordByApiObject = &G.EventLogRoot.EventLogRoot_AddRecordByApiObject;
+    public static readonly delegate* unmanaged<nint, nint, nint> EventLogRoot_FindEventRecordsContainsMessage = &G.EventLogRoot.EventLogRoot_FindEventRecordsContainsMessage;
+    public static readonly delegate* unmanaged<nint, nint> EventRecord_Get_LoggedObjectId = &G.EventRecord.EventRecord_Get_LoggedObjectId;
 
     // Events, identifiers, common
     public static readonly delegate* unmanaged<nint, void> SubscribeSessionClosed = &M.Events.SessionClosedEventsSender.SubscribeSessionClosed;
@@ -126,6 +130,7 @@ public static unsafe class Exports
 
     // MemoryReleaser
     public static readonly delegate* unmanaged<nint, void> FreeApiObjectStruct = &M.MemoryReleaser.FreeApiObjectStruct;
+    public static readonly delegate* unmanaged<nint, void> FreeApiObjectIdentifierStruct = &M.MemoryReleaser.FreeApiObjectIdentifierStruct;
     public static readonly delegate* unmanaged<nint, void> FreeString = &M.MemoryReleaser.FreeString;
     public static readonly delegate* unmanaged<nint, void> FreeGuid = &M.MemoryReleaser.FreeGuid;
     public static readonly delegate* unmanaged<nint, void> FreeDateTime = &M.MemoryReleaser.FreeDateTime;

@@ -1,4 +1,6 @@
+using System.Runtime.InteropServices;
 using CppBridgeHost;
+using Welletec.Polynom.Api.CppBridge.Manual.Transfers;
 using static CppBridgeHost.Exports;
 
 namespace Program.Tests;
@@ -30,6 +32,18 @@ public unsafe class CppBridgeTests
         var reply = Bridge.Object(SessionFactory_CreateByUserAccountAndSessionDefinition(inputs.Account("admin", "wrong"), inputs.Definition(Jobs.Definition("Main"))));
         Assert.Null(reply.Value);
         Assert.Contains("Wrong password for user 'admin'", reply.Error);
+    }
+
+    // A C++ bool is one byte: whatever the padding after it holds, a password login stays one.
+    [Fact]
+    public void B1_APasswordLoginIgnoresThePaddingAfterItsIntegratedFlag()
+    {
+        using var inputs = new Inputs();
+        var account = inputs.Account("admin", "admin");
+        Marshal.WriteByte(account, 1, 1);
+        var reply = Bridge.Object(SessionFactory_CreateByUserAccountAndSessionDefinition(account, inputs.Definition(Jobs.Definition("Main"))));
+        Assert.Null(reply.Error);
+        Bridge.Release(reply.Value);
     }
 
     [Fact]
@@ -69,6 +83,20 @@ public unsafe class CppBridgeTests
         Assert.DoesNotContain(Jobs.Definitions(Jobs.DefaultConnection()), d => d.ServiceName == "TestStorage");
     }
 
+    // Once its identifier is released, a storage tool's operations are skipped.
+    [Fact]
+    public void B3_AReleasedStorageToolDoesNothing()
+    {
+        using var inputs = new Inputs();
+        var configuration = new StorageInfo(Guid.NewGuid(), "Released", "MsSql", "localhost", 1433, "released_db", "dbo", "owner", "secret", false);
+        var tool = Bridge.Take(SessionFactory_CreateStorageTool(inputs.Connection(Jobs.DefaultConnection()), inputs.Storage(configuration)), Bridge.Keep, FreeStorageTool).Value;
+        Assert.True(Bridge.Void(ReleaseIdentifier(tool.Ptr)).Value);
+        StorageTool_CreateStorage(tool.Ptr);
+        StorageTool_Dispose(tool.Ptr);
+        Bridge.Drop(tool);
+        Assert.DoesNotContain(Jobs.Definitions(Jobs.DefaultConnection()), d => d.ServiceName == "Released");
+    }
+
     [Fact]
     public void B4_ObjectsAreFoundByLocationCodeAndIdAndInTheConceptTree()
     {
@@ -102,6 +130,20 @@ public unsafe class CppBridgeTests
         Assert.True(Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anya"))).Value);
         Assert.Equal("Anya", Bridge.Text(User_Get_FirstName(user.Ptr)).Value);
         Bridge.Void(User_Set_FirstName(user.Ptr, login.Inputs.Text("Anna")));
+    }
+
+    // An event record gives the object it logs as an identifier block.
+    [Fact]
+    public void B5_AnEventRecordGivesTheIdentifierOfItsLoggedObject()
+    {
+        using var login = new Login();
+        var user = Jobs.CurrentUser(login);
+        var log = login.Get(SessionObjects_Get_EventLogRoot(login.Objects.Ptr));
+        Assert.True(Bridge.Void(EventLogRoot_AddRecordByApiObject(log.Ptr, login.Inputs.Text("Signed in"), 0, user.Ptr)).Value);
+        var records = login.Get(EventLogRoot_FindEventRecordsContainsMessage(log.Ptr, login.Inputs.Text("Signed")));
+        var record = Assert.Single(login.Range(ApiReadOnlyCollection_GetRange(records.Ptr, 0, int.MaxValue)).Value);
+        var id = Bridge.Take(EventRecord_Get_LoggedObjectId(record.Ptr), IdentifierTransfer.GetApiObjectIdentifierBy, FreeApiObjectIdentifierStruct);
+        Assert.Equal((user.Id.Oid, user.Id.Cid), (id.Value?.ObjectId, id.Value?.ObjectType));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using Welletec.Polynom.Api.CppBridge.Manual.Structs;
 using Welletec.Polynom.Api.CppBridge.Manual;
+using Welletec.Polynom.Api.CppBridge.Manual.Transfers;
 using Welletec.Polynom.Api.CppBridge.Manual.Т4Templates;
 using System;
 using System.Runtime.InteropServices;
@@ -98,9 +99,9 @@ namespace Welletec.Polynom.Api.CppBridge.Generated
             {
                 var thisEventRecordId = Transfer.GetIdentifierByIdentifierPtr(thisEventRecordPtr);
                 var session = Transfer.GetSessionBy(thisEventRecordId);
-                // The cast to object selects the object-and-session overload of GetPtrBy. Unlike
-                // LoggedObject, no null check comes before this call.
-                return Transfer.WrapResultToIntPtrResultStruct(Transfer.GetPtrBy((object)Transfer.GetFromCache<ApiObjects.IEventRecord>(thisEventRecordId).LoggedObjectId, session));
+                // The identifier goes out as an Identifier block. Unlike LoggedObject, no null check
+                // comes before this call.
+                return Transfer.WrapResultToIntPtrResultStruct(IdentifierTransfer.GetPtrBy(IdentifierTransfer.GetIdentifier(Transfer.GetFromCache<ApiObjects.IEventRecord>(thisEventRecordId).LoggedObjectId, session)));
             }
             catch (Exception exception)
             {

@@ -19,7 +19,7 @@ public class StorageTool
         var id = IdentifierTransfer.GetIdentifierByIdentifierPtr(thisStorageToolPtr);
         // Callers use ?., so when this returns null the requested operation is skipped without any
         // result or error.
-        return CachedObjectsTransfer.GetFromCache<Api.Classes.StorageTool>(id);
+        return CachedObjectsTransfer.TryGetFromCache<Api.Classes.StorageTool>(id);
     }
     
     /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for the PLM server's client API: what session objects, concepts, trees, property
-// definitions and values, asynchronous operations and transactions do (see StorageObjects,
+// definitions and values, asynchronous operations, transactions and the event log do (see StorageObjects,
 // ValueStore and Operations for the state behind them).
 namespace Welletec.Polynom.Api.Server;
 
@@ -11,6 +11,7 @@ internal static partial class Handlers
         Concepts();
         PropertyDefinitions();
         OperationsAndTransactions();
+        EventLog();
     }
 
     private static StorageData Storage(Entity self) => StorageObjects.StorageOf(self);
@@ -26,11 +27,13 @@ internal static partial class Handlers
         ];
         foreach (var (getter, section, item) in lists)
             Entity.On<ISessionObjects>("get_" + getter, (objects, _) => Storage(objects).Section(section, item));
-        Entity.On<ISessionObjects>("get_" + nameof(ISessionObjects.PropDefCatalog), (objects, _) =>
-        {
-            var storage = Entity.Of(Storage(objects).Api);
-            lock (storage) return storage["PropDefCatalog"] ??= StorageObjects.New<IPropDefCatalog>(Storage(objects));
-        });
+        // The storage's one property-definition catalog and one event log.
+        foreach (var (getter, api) in new[] { (nameof(ISessionObjects.PropDefCatalog), typeof(IPropDefCatalog)), (nameof(ISessionObjects.EventLogRoot), typeof(IEventLogRoot)) })
+            Entity.On<ISessionObjects>("get_" + getter, (objects, _) =>
+            {
+                var storage = Entity.Of(Storage(objects).Api);
+                lock (storage) return storage[getter] ??= StorageObjects.New<IApiObject>(Storage(objects), api: api);
+            });
         Entity.On<ISessionObjects>(nameof(ISessionObjects.Get), (objects, args) => StorageObjects.Get(Storage(objects), Entity.Calling!.ReturnType, args[0]));
         Entity.On<ISessionObjects>(nameof(ISessionObjects.GetByCode), (objects, args) =>
             StorageObjects.Find(Storage(objects), Entity.Calling!.ReturnType, e => Equals(e["Code"], args[0])));
@@ -204,5 +207,24 @@ internal static partial class Handlers
         Entity.On<ITransaction>(nameof(ITransaction.IsActive), (transaction, _) => Entity.Of(transaction["Objects"]!)["ActiveTransaction"] == transaction);
         Entity.On<ITransaction>(nameof(ITransaction.PreCommit), (transaction, _) =>
             Entity.Of(transaction["Objects"]!)["ActiveTransaction"] == transaction ? null : throw new ApiException("The transaction is not active."));
+    }
+
+    // The event log keeps its records in the storage; they are found by a part of their message,
+    // and in the second overload also by their time.
+    private static void EventLog()
+    {
+        Entity.On<IEventLogRoot>(nameof(IEventLogRoot.AddRecord), (root, args) =>
+        {
+            var record = Entity.Of(StorageObjects.New<IEventRecord>(Storage(root), "EventRecords"));
+            record["Message"] = args[0];
+            record["Type"] = args[1];
+            record["DateTime"] = DateTime.Now;
+            record["LoggedObject"] = args.ElementAtOrDefault(2);
+            record["LoggedObjectId"] = (args.ElementAtOrDefault(2) as IApiObject)?.Identifier;
+            return null;
+        });
+        Entity.On<IEventLogRoot>(nameof(IEventLogRoot.FindEventRecordsContainsMessage), (root, args) =>
+            ApiCollection.Of(((IEnumerable<IEventRecord>)Storage(root).Section("EventRecords", typeof(IEventRecord)))
+                .Where(r => r.Message.Contains((string)args[0]!) && (args.Length == 1 || (r.DateTime >= (DateTime)args[1]! && r.DateTime <= (DateTime)args[2]!)))));
     }
 }

@@ -6,8 +6,9 @@ namespace Welletec.Polynom.Api.CppBridge.Manual.Structs;
 public struct UserAccountStruct
 {
     /// <summary>
-    /// There is no MarshalAs here, so marshaling uses the default four-byte bool.
+    /// I1 makes this bool one byte, matching a C++ bool rather than a four-byte BOOL.
     /// </summary>
+    [MarshalAs(UnmanagedType.I1, SizeConst = 1)]
     public bool IntegratedSecurity;
     public nint UserName;
     public nint RoleId;
