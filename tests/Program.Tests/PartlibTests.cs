@@ -90,6 +90,7 @@ public unsafe class PartlibTests
         var xml = Sample.Pick(Sample.M8, Sample.M8In2D, "2D").Value;
         Assert.Equal($"Nut M8 [{M8}]: 23 data values, viewpoint Nut M8 2D, 1 listed, designations [{M8}, {M10}, {M12}]", Native.Summary(xml));
         Assert.Contains("DesignationProp Name=Mass, Code=@PartLibPart.@MACC, Value=0.0103, Type=Other", Outline(xml));
+        Assert.Contains("ViewPoints Name=File, Code=@Method.@URL, Value=Standard parts/nuts/m8.frw", Outline(xml));
         Assert.StartsWith($"Nut M10 [{M10}]: 23 data values, viewpoint Nut M10 3D", Native.Summary(Sample.Pick(Sample.M10, Sample.M10In3D, "3D").Value));
     }
 
@@ -127,6 +128,16 @@ public unsafe class PartlibTests
     public void P8_TheSilentSessionInsertsTheSimplifiedObject()
     {
         Assert.Equal($"Nut M12 [{M12}]: 24 data values, viewpoint Nut M12 2D", Native.Summary(Sample.InsertSilently(Hash, Sample.M12, Sample.M12In2D, "2D").Value));
+    }
+
+    // M16's mass is a range, 30..36 g, and its specification settings come from a template, whose
+    // section stands alone.
+    [Fact]
+    public void P8_ARangedMassAndATemplatesSectionAreInserted()
+    {
+        var outline = Outline(Sample.InsertSilently(Hash, Sample.M16, Sample.M16In2D, "2D").Value);
+        Assert.Contains("PartLibPart Name=Mass, Code=@MACC, Value=0.03\n", outline);
+        Assert.Single(outline.Split('\n'), l => l.Contains("Code=@spcSection,"));
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 // Stand-in for the PLM server's client API: what the parts library reads from a storage.
 // In storage.json a concept may name the KnownConceptKind it answers for ("Known") and declare
-// "PropertyDefinitions" ([{Code, Name, Type}]; String, Double or Boolean), which become definitions
-// and the concept's property sources. An element or viewpoint names the concepts it realizes
+// "PropertyDefinitions" ([{Code, Name, Type}]; String, Double or Boolean; "Link" names the link end
+// a linked property stands for), which become definitions and the concept's property sources. An element or viewpoint names the concepts it realizes
 // ("Concepts": codes) and its "Values" ({code: value}); it has one property per property source
 // of those concepts and their super-concepts. Groups own their elements, elements their viewpoints.
 using System.Text.Json;
@@ -26,6 +26,18 @@ internal static partial class Handlers
         });
         Entity.On<IProperty>("get_" + nameof(IProperty.Value), (property, _) =>
             ValueStore.Get(property["Owner"]!, property["Contract"], property["Definition"] as IPropertyDefinition));
+        // A property whose definition names a link end ("Link") is linked to the first item its
+        // owner links at that end.
+        Entity.On<IProperty>("get_" + nameof(IProperty.LinkedPropertyInfo), (property, _) =>
+        {
+            if (Entity.Of(property["Qualifier"]!)["Link"] is not string code) return null;
+            var owner = (Entity)property["Owner"]!;
+            var end = (ILinkDefinitionEnd?)StorageObjects.Find(Storage(owner), typeof(ILinkDefinitionEnd), e => Equals(e["Code"], code));
+            var info = Entity.Of(Entity.Create<ILinkedPropertyInfo>());
+            info["LinkDefinitionEnd"] = end;
+            info["LinkableItem"] = ((ILinkable)owner).GetLink(end)?.LinkedItems.FirstOrDefault();
+            return info;
+        });
     }
 }
 
@@ -90,6 +102,7 @@ internal static class PartLibrary
                     foreach (var (flag, name) in new[] { ("Hidden", "IsHidden"), ("Computed", "Computed") })
                         if (item.TryGetProperty(flag, out var on)) source[name] = on.GetBoolean();
                     if (item.TryGetProperty("DisplayName", out var displayName)) source["DisplayName"] = displayName.GetString();
+                    if (item.TryGetProperty("Link", out var link)) source["Link"] = link.GetString();
                 }
         foreach (var owner in StorageObjects.All(storage).ToList())
         {

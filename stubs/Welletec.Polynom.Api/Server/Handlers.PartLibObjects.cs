@@ -6,7 +6,8 @@
 //   "Computed" (a formula target, left out with EffectiveSources) and "DisplayName"; a display name
 //   with "(NeedEnter" marks a property the user enters (GetProperties with IncludeNeedEnter gives
 //   only these); without IncludeEmpty or UnSet a property without value is left out;
-// - a value may be measured: {"Value": 5.1, "Unit": "<unit code>"}; "MeasureEntities" hold units
+// - a value may be measured: {"Value": 5.1, "Unit": "<unit code>"}, or a range {"Range": [4, 6],
+//   "Unit": "<unit code>"}; "MeasureEntities" hold units
 //   with FromBasicFactor (value in the unit = basic value * factor);
 // - an element's "Links" are [{"End": "<link definition end code>", "Items": ["<element id>"]}];
 // - an element's property "@Applicability" holds its Applicability, its UniqueId is "Unknown:<id>"
@@ -92,10 +93,12 @@ internal static class PartLibraryObjects
 
     public static DoublePropertyValueData Measured(IPropertyDefinition definition, JsonElement value)
     {
-        var number = value.GetProperty("Value").GetDouble();
         var code = value.GetProperty("Unit").GetString();
         var unit = StorageObjects.Find(StorageObjects.StorageOf(definition), typeof(IMeasureUnit), e => Equals(e["Code"], code)) as IMeasureUnit
             ?? throw new ApiException($"Measure unit '{code}' is not in the storage.");
+        if (value.TryGetProperty("Range", out var range))
+            return new DoublePropertyValueData(definition, DoublePropertyMode.Range, 0, range[0].GetDouble(), range[1].GetDouble(), 0, 0, unit);
+        var number = value.GetProperty("Value").GetDouble();
         return new DoublePropertyValueData(definition, DoublePropertyMode.Value, number, number, number, 0, 0, unit);
     }
 

@@ -701,9 +701,8 @@ namespace Welletec.Polynom.IntegratorWeb.Helpers
             // The value must be an IDoublePropertyValue, or this cast throws InvalidCastException.
             var doubleProvalue = (IDoublePropertyValue) value;
             var oldMeasureUnit = ((IDoublePropertyValueData)doubleProvalue).MeasureUnit;
-            // The raw Value is used whatever the Mode, unlike ConvertDensity, which goes through
-            // GetDoubleValue.
-            var oldMassValue = ((IDoublePropertyValueData) doubleProvalue).Value;
+            // As in ConvertDensity, a range stands for its lower bound.
+            var oldMassValue = doubleProvalue.GetDoubleValue();
             // Если старая единица измерения кг, то ничего переводить не надо
             if (oldMeasureUnit.Code == "VD53586643AE74C38A1BDF03D34991850")
             {

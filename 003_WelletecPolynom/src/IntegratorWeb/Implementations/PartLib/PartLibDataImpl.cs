@@ -18,6 +18,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
         {
 
             var useMIS = false;
+            bool notLoad = false;
             // Unset properties are included so that empty values still appear.
             foreach (var p in element.GetProperties(Welletec.Polynom.Api.PropertyCollectionOptions.Editable |
                                                       Welletec.Polynom.Api.PropertyCollectionOptions.NotEditable |
@@ -35,13 +36,13 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 // element's settings are listed in its place.
                 if (settingtemplate?.LinkDefinitionEnd?.Code == Constants.SpecificationObjectSettingsTemplate)
                 {
-                    // The return value is ignored here, so in this constructor section numbers
-                    // from @spcSectionName are always added, even next to a template.
-                    AddSpecificationObjectSettingsTemplate(settingtemplate?.LinkableItem.LinkedElement, objectClass);
+                    // As in the second constructor, a template with properties keeps any later
+                    // @spcSectionName from adding section numbers.
+                    notLoad = AddSpecificationObjectSettingsTemplate(settingtemplate?.LinkableItem.LinkedElement, objectClass);
                 }
                 else
                 {
-                    if (p.Definition.Code == "@spcSectionName")
+                    if (p.Definition.Code == "@spcSectionName" && !notLoad)
                     {
                         string val = Utils.GetValue(p);
                         string section = Utils.GetEnumParameter(val);

@@ -184,7 +184,7 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                 }
             }
 
-            if (Code == Constants.Url)
+            if (propVal.Definition.Code == Constants.Url)
             {
                 if (Value.StartsWith("/") || Value.StartsWith("\\"))
                 {
