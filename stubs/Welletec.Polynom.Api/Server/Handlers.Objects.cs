@@ -1,6 +1,6 @@
 // Stand-in for the PLM server's client API: what session objects, concepts, trees, property
-// definitions and values, asynchronous operations, transactions and the event log do (see StorageObjects,
-// ValueStore and Operations for the state behind them).
+// definitions and values, asynchronous operations, transactions and the event log do (see
+// StorageObjects, ValueStore and Operations for the state behind them).
 namespace Welletec.Polynom.Api.Server;
 
 internal static partial class Handlers

@@ -1,9 +1,10 @@
 // Stand-in for the PLM server's client API: what the parts library reads from a storage.
 // In storage.json a concept may name the KnownConceptKind it answers for ("Known") and declare
 // "PropertyDefinitions" ([{Code, Name, Type}]; String, Double or Boolean; "Link" names the link end
-// a linked property stands for), which become definitions and the concept's property sources. An element or viewpoint names the concepts it realizes
-// ("Concepts": codes) and its "Values" ({code: value}); it has one property per property source
-// of those concepts and their super-concepts. Groups own their elements, elements their viewpoints.
+// a linked property stands for), which become definitions and the concept's property sources. An
+// element or viewpoint names the concepts it realizes ("Concepts": codes) and its "Values"
+// ({code: value}); it has one property per property source of those concepts and their
+// super-concepts. Groups own their elements, elements their viewpoints.
 using System.Text.Json;
 using System.Text.RegularExpressions;
 
