@@ -68,6 +68,8 @@ namespace Welletec.Polynom.FastMigration.PackageTools
             bool checkOnly = !string.IsNullOrEmpty(GetArgumentsValue(args, CheckOnlyArg));            
             var sourceMigrationSubFolders = Directory.GetDirectories(sourceRootFolder);
             EnsureDirectory(TempFolder);
+            // What a failed earlier run left in the temp folder is not packed or copied again.
+            ClearFolder(TempFolder);
             if (sourceMigrationSubFolders.Length == 0)
             {
                 // The subfolder list was read before this call, so the new folder is not processed
@@ -443,8 +445,9 @@ namespace Welletec.Polynom.FastMigration.PackageTools
             }
             catch (Exception exception)
             {
-                // Errors are only printed, so the program still reaches "Completed".
+                // The error is printed and thrown again, so the run ends without "Completed".
                 Console.WriteLine($"Ошибка сериализации {exception}");
+                throw;
             }
         }
 
@@ -460,9 +463,10 @@ namespace Welletec.Polynom.FastMigration.PackageTools
             {
                 if (arg.StartsWith(keyShort))
                 {
-                    // The value is the text between the first and second '='. A key given without
-                    // '=' throws here. Quotes are removed. Matching is by prefix.
-                    return arg.Split('=')[1].Replace("\"", "");
+                    // The value is the text after the first '='. A key given without '=' (a
+                    // switch) gives the key itself. Quotes are removed. Matching is by prefix.
+                    string[] keyAndValue = arg.Split('=', 2);
+                    return keyAndValue.Length > 1 ? keyAndValue[1].Replace("\"", "") : keyAndValue[0];
                 }
             }
             return null;

@@ -30,7 +30,8 @@ public sealed class MigrationPackTests : IDisposable
         Directory.CreateDirectory(tmp);
         Environment.SetEnvironmentVariable("TMPDIR", tmp);
         Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoRoot, "stubs") + ":" + _path);
-        _source = Directory.CreateDirectory(Path.Combine(_run, "source")).FullName;
+        // The '=' in the source folder's name is part of its path.
+        _source = Directory.CreateDirectory(Path.Combine(_run, "source=1")).FullName;
         _destination = Directory.CreateDirectory(Path.Combine(_run, "destination")).FullName;
         Console.SetOut(_output);
     }
@@ -73,13 +74,15 @@ public sealed class MigrationPackTests : IDisposable
         Assert.Equal(2, manifest.Descendants("MajorMigrationXmlDto").Count());
     }
 
-    [Fact]
-    public void CheckOnly_RunsExecutorsAndLeavesDestination()
+    [Theory]
+    [InlineData("-check-only=1")]
+    [InlineData("-check-only")]
+    public void CheckOnly_RunsExecutorsAndLeavesDestination(string checkOnly)
     {
         AddPackage("1.0.0", "a", "1.0.0_1 Alpha");
         File.WriteAllText(Path.Combine(_destination, "Migration.xml"), "old");
 
-        Run($"-source={_source}", $"-destination={_destination}", "-check-only=1");
+        Run($"-source={_source}", $"-destination={_destination}", checkOnly);
 
         Assert.Contains("{MetaInfo}FullNumber;1.0.0_1 Alpha", _output.ToString());
         Assert.Contains("Проверка на дубликаты для версии завершена успешно.", _output.ToString());
@@ -148,6 +151,28 @@ public sealed class MigrationPackTests : IDisposable
 
         Assert.Equal("Найден дубликат 1.0.0_1 Alpha", error.Message);
         Assert.Empty(Directory.GetFiles(_destination));
+    }
+
+    [Fact]
+    public void MissingDestination_FailsWithoutCompleted()
+    {
+        Assert.Throws<DirectoryNotFoundException>(() => Run($"-source={_source}", $"-destination={Path.Combine(_run, "missing")}"));
+
+        Assert.DoesNotContain("Completed", _output.ToString());
+    }
+
+    [Fact]
+    public void RunAfterAFailedRun_PacksOnlyTheCurrentPackages()
+    {
+        AddPackage("1.0.0", "a", "1.0.0_1 Alpha");
+        AddPackage("1.0.0", "b", "1.0.0_2 Beta");
+        Assert.Throws<DirectoryNotFoundException>(() => Run($"-source={_source}", $"-destination={Path.Combine(_run, "missing")}"));
+        Directory.Delete(Path.Combine(_source, "1.0.0", "MinorMigrations", "b"), true);
+
+        Run($"-source={_source}", $"-destination={_destination}");
+
+        using ZipArchive zip = ZipFile.OpenRead(Path.Combine(_destination, "1.0.0.zip"));
+        Assert.DoesNotContain(zip.Entries, e => e.FullName == "MinorMigrations/1.0.0_2 Beta.zip");
     }
 
     /// <summary>Lays out &lt;source&gt;/&lt;version&gt;/ with the executor stand-in and one package; returns the executor folder.</summary>
