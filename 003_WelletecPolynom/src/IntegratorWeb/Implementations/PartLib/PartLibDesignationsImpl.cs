@@ -315,10 +315,12 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
                     Objects.Add(new PartLibDesignationImpl(rowValues, location, parentFullObject.Session, propsCodesList));
 
                     PartLibObjectFullImpl.allDesignationList.Add(new PartLibDesignationImpl(rowValues, location, parentFullObject.Session, propsCodesList));
-                    PartLibObjectFullImpl.CurrentPosition++;
-                    counterForCurrent++;
                 }
                 #endregion
+                // The position and the page count step over every element read, skipped or not,
+                // as the next page's Skip does.
+                PartLibObjectFullImpl.CurrentPosition++;
+                counterForCurrent++;
                 location = locations.NextOrDefault(location);
                 appl = ++i < applicability.Count ? applicability[i] : default;
 
@@ -327,7 +329,8 @@ namespace Welletec.Polynom.IntegratorWeb.Implementations.PartLib
 
 
             Attributes.Add(Constants.TotalElementsInGroupCount, PartLibObjectFullImpl.Element.OwnerGroup.Elements.Count.ToString());
-            // A full half-page marks more rows as pending. A shorter page ends the paging.
+            // A full half-page of elements marks more rows as pending. A shorter page ends the
+            // paging.
             if (counterForCurrent == PartlibIntegrator.TakeElementsGroupCount / 2) Attributes.Add(Constants.ThereAreMoreElementsInGroup, "");
             return this;
         }

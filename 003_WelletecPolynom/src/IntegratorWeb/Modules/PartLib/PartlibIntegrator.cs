@@ -148,6 +148,8 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
         /// </summary>
         public int OpenConnection(Guid sessionHash)
         {
+            // The config element cached for the silent session is dropped with that session.
+            _stdConfigElementSilent = null;
             _sessionSilent = PolynomClient.RestoreSession(sessionHash, SessionOptions.None, ClientType.CN, null);
             if (_sessionSilent != null)
             {
@@ -1248,10 +1250,11 @@ namespace Welletec.Polynom.IntegratorWeb.Modules.PartLib
                     {
                         continue;
                     }
-                    // A value that already appears anywhere in retStr, whole or as part of a
-                    // longer value, is not listed again. Since every added key was just appended
-                    // to retStr, this also keeps Add below from meeting a duplicate key.
-                    if (retStr.Contains(hs))
+                    // A value already listed in retStr as a whole entry is not listed again; a
+                    // shorter value inside a longer one is still listed. Since every added key
+                    // was just appended to retStr, this also keeps Add below from meeting a
+                    // duplicate key.
+                    if ((retStr + @"||").Contains(@"||" + hs + @"||"))
                     {
                         continue;
                     }
