@@ -24,9 +24,6 @@ public sealed class MigrationPackTests : IDisposable
     public MigrationPackTests()
     {
         string tmp = Path.Combine(Root, "tmp");
-        // The packer's temp folder is <TMPDIR>/Migration; a failed run leaves files in it, and 004.4 needs it absent.
-        if (Directory.Exists(Path.Combine(tmp, "Migration")))
-            Directory.Delete(Path.Combine(tmp, "Migration"), true);
         Directory.CreateDirectory(tmp);
         Environment.SetEnvironmentVariable("TMPDIR", tmp);
         Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoRoot, "stubs") + ":" + _path);
